@@ -1,0 +1,1 @@
+namespace Janus.Windows.UI { }
