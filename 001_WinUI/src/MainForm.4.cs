@@ -5,7 +5,7 @@ using System.Security.Principal;
 using System.Data;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.GZip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Tar;
 namespace WinUI
 {

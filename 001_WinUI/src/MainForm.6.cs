@@ -15,7 +15,6 @@ namespace WinUI {
     using Janus.Windows.UI.CommandBars;
     using Janus.Windows.UI.Dock;
     using Janus.Windows.UI.Tab;
-    using Janus.Windows.UI.TabbedMdi;
     using WinUI.Common;
     using WinUI.NewFeatures;
 

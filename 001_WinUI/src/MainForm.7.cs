@@ -16,20 +16,16 @@ using Core.UserControls;
 using Core.Common;
 using Core.Objects;
 
-using Bible.Import;
 
-using GardeNo.Common;
 
 using System.Web.Services;
 
-using Core.Objects.Serialization;
 
 using Microsoft.Win32;
 using System.Web;
 
 
 using WinUI.Help;
-using Core.Synchronizer;
 
 namespace WinUI
 {
@@ -419,7 +415,7 @@ namespace WinUI
                     case 44:
                         // The screenshot path is shown to the user before the mail client opens,
                         // so it can be attached by hand.
-                        var ScreenFile = this.ScreenToJPG();
+                        var ScreenFile = ScreenToJPG();
                         MessageBox.Show("A picture of your screen has been taken and saved as " + ScreenFile + "\nPlease send this as well as the following message", ScreenFile, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         GeneralTools.InternetRun(string.Format(
                             "mailto:support@scripturehub.example?subject=Error%20Report%20For%20{0}%20{1}",
@@ -427,7 +423,7 @@ namespace WinUI
                             Application.ProductVersion.Replace(" ", "%20")));
                         break;
                     case 45:
-                        var jpgScreenFile = this.ScreenToJPG();
+                        var jpgScreenFile = ScreenToJPG();
                         GeneralTools.InternetRun(jpgScreenFile);
                         break;
                     case 46:

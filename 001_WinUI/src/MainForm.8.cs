@@ -8,11 +8,9 @@ using Core.Common;
 using Core.Search;
 using Core.UserControls;
 using Core.UserControls.Popup;
-using Core.UserControls.JTable;
 using WinUI.AddFromCD;
 using WinUI.Notes;
 using WinUI.Search;
-using WinUI.Bookmark;
 
 namespace WinUI
 {

@@ -4,15 +4,8 @@ using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
 using Core.UserControls;
-using Core.Databases;
-using Core.Dialogs;
-using Core.Utilities;
-using WinUI.Dialogs;
 using WinUI.Common;
-using WinUI.Shower;
-using WinUI.Utilities;
 using Janus.Windows.EditControls;
-using Core.ViewInfo;
 using System.Runtime.InteropServices;
 
 namespace WinUI

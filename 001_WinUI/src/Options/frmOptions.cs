@@ -833,13 +833,13 @@ namespace WinUI.Options
 					cboTabVisualStyle.SelectedIndex = 0;
 					break;
 				case Janus.Windows.UI.Tab.TabVisualStyle.Office2003:
-					cboTabVisualStyle.SelectedIndex = 1;
+					cboTabVisualStyle.SelectedIndex = 3;
 					break;
 				case Janus.Windows.UI.Tab.TabVisualStyle.Normal:
 					cboTabVisualStyle.SelectedIndex = 2;
 					break;
 				case Janus.Windows.UI.Tab.TabVisualStyle.Light3D:
-					cboTabVisualStyle.SelectedIndex = 3;
+					cboTabVisualStyle.SelectedIndex = 1;
 					break;
 			}
 

@@ -162,7 +162,7 @@ namespace WinUI.Search
                 // cboBook then lists commentaries.
                 tBible  = (Core.Objects.Bible)bibleCollection[Core.Common.Preferences.Instance.LastBibleViewed] ;
             }
-            bool tSetOK = Core.Common.Config.LongBookNames(tBible.Language);
+            string[] tSetOK = Core.Common.Config.LongBookNames(tBible.Language);
 
             // Column 1 holds books 1-17; the first five are drawn bold.
             for (int i = 0; i < 17; i++)
