@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Core.Common;
+using WinUI;
+using WinUI.Options;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Core.Common through its callers: preferences across a restart and Options Cancel, the "done
+	/// once" keys, the go-to-verse parser, the stylesheet, and registration and error reports going
+	/// to the stand-in customer service.
+	/// </summary>
+	public class CommonTests
+	{
+		#region Helpers
+
+		private static string ConfigPath
+		{
+			get { return Path.Combine(Config.ApplicationPath, "WinUI.exe.config"); }
+		}
+
+		/// <summary>
+		/// What a new start does: the preferences and "done once" keys are read from disk again.
+		/// </summary>
+		private static void Restart()
+		{
+			Preferences.Reload();
+			GeneralTools.ReloadDoneOnce();
+		}
+
+		/// <summary>
+		/// Sets an appSettings value of WinUI.exe.config next to the tests.
+		/// </summary>
+		private static void SetSetting(string key, string value)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(ConfigPath);
+			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
+			doc.Save(ConfigPath);
+		}
+
+		/// <summary>
+		/// Keeps the preferences file and WinUI.exe.config, and puts them and the singleton back.
+		/// </summary>
+		private sealed class KeptState : IDisposable
+		{
+			private readonly string prefsPath = Path.Combine(Config.UserDataPath, "Preferences.xml");
+			private readonly string prefs;
+			private readonly string config = File.ReadAllText(ConfigPath);
+
+			public KeptState()
+			{
+				Preferences.Instance.SaveChanges();
+				prefs = File.ReadAllText(prefsPath);
+			}
+
+			public void Dispose()
+			{
+				File.WriteAllText(prefsPath, prefs);
+				File.WriteAllText(ConfigPath, config);
+				Restart();
+			}
+		}
+
+		/// <summary>
+		/// The stand-in customer service (stubs/CustomerService) on a free loopback port, with
+		/// RecordCustomerUrl pointing at it.
+		/// </summary>
+		private sealed class StandInService : IDisposable
+		{
+			public readonly string Log = Path.GetTempFileName();
+			private readonly Process process = new Process();
+			private readonly StringBuilder output = new StringBuilder();
+
+			public StandInService()
+			{
+				TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+				free.Start();
+				int port = ((IPEndPoint)free.LocalEndpoint).Port;
+				free.Stop();
+				string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomerService.exe");
+				if (!File.Exists(exe))
+					exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "CustomerService", "bin", "Debug", "CustomerService.exe"));
+				process.StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, Log));
+				process.StartInfo.UseShellExecute = false;
+				process.StartInfo.RedirectStandardOutput = true;
+				process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+				process.Start();
+				process.BeginOutputReadLine();
+				Assert.True(WaitFor("Listening"), "the stand-in service did not start");
+				SetSetting("RecordCustomerUrl", string.Format("http://127.0.0.1:{0}/RecordCustomer.asmx", port));
+			}
+
+			/// <summary>
+			/// Waits up to 20 s for a line of the service's output.
+			/// </summary>
+			public bool WaitFor(string text)
+			{
+				for (int i = 0; i < 200; i++)
+				{
+					lock (output)
+						if (output.ToString().Contains(text))
+							return true;
+					Thread.Sleep(100);
+				}
+				return false;
+			}
+
+			public void Dispose()
+			{
+				if (!process.HasExited)
+				{
+					process.Kill();
+					process.WaitForExit();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Runs the action while a timer closes every message box that opens, and returns their texts.
+		/// </summary>
+		private static List<string> DismissingMessageBoxes(Action action)
+		{
+			List<string> texts = new List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				List<Form> open = new List<Form>();
+				foreach (Form f in Application.OpenForms)
+					open.Add(f);
+				foreach (Form f in open)
+				{
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+						texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+						f.Close();
+					}
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return texts;
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		#endregion
+
+		#region Preferences
+
+		/// <summary>
+		/// Settings and searches written by SaveChanges come back on the next start; the search
+		/// history keeps the newest first, one entry per query, capped at its setting.
+		/// </summary>
+		[Fact]
+		public void PreferencesAndSearchHistorySurviveARestart()
+		{
+			using (new KeptState())
+			{
+				Preferences p = Preferences.Instance;
+				p.LastBookViewed = 42;
+				p.LastChapterViewed = 2;
+				p.TabVisualStyle = Janus.Windows.UI.Tab.TabVisualStyle.Flat;
+				p.MainFormTopLeftWidthHeight = "10,20,640,480";
+				p.MySearchHistoryItemsToRemember = 3;
+				p.ClearMySearchHistory();
+				foreach (string q in new[] { "love", "faith", "hope", "love", "grace" })
+					p.AddMySearchHistory(q, "<a name=\"00\"></a>" + q);
+				p.SaveChanges();
+				p.LastBookViewed = 0;
+
+				Restart();
+				p = Preferences.Instance;
+				Assert.Equal(42, p.LastBookViewed);
+				Assert.Equal(2, p.LastChapterViewed);
+				Assert.Equal(Janus.Windows.UI.Tab.TabVisualStyle.Flat, p.TabVisualStyle);
+				Assert.Equal("10,20,640,480", p.MainFormTopLeftWidthHeight);
+				Assert.Equal(new[] { "grace", "love", "hope" }, p.MySearchHistory.ConvertAll(s => s.Query).ToArray());
+				Assert.Equal("<a name=\"00\"></a>grace", p.MySearchHistory[0].Html);
+			}
+		}
+
+		/// <summary>
+		/// A first start (no file) gives settings the main window can use: a bounds string of four
+		/// integers and the edition of WinUI.exe.config.
+		/// </summary>
+		[Fact]
+		public void FirstStartDefaultsAreUsable()
+		{
+			using (new KeptState())
+			{
+				File.Delete(Path.Combine(Config.UserDataPath, "Preferences.xml"));
+				Restart();
+				Assert.All(Preferences.Instance.MainFormTopLeftWidthHeight.Split(','), s => int.Parse(s));
+				Assert.Equal(Config.AppSetting("AppFlavour"), Preferences.Instance.AppFlavour.ToString());
+				Assert.Empty(Preferences.Instance.MySearchHistory);
+			}
+		}
+
+		/// <summary>
+		/// Options writes each change at once; Cancel puts back the settings it opened with and the
+		/// main window is refreshed with them, while OK keeps a change.
+		/// </summary>
+		[Fact]
+		public void OptionsCancelPutsBackTheSettingsAndOkKeepsThem()
+		{
+			using (new KeptState())
+			{
+				MainForm main = new MainForm();
+				try
+				{
+					MainForm.ss.Close(null);
+					main.Show();
+					Preferences p = Preferences.Instance;
+					p.MySearchHistoryItemsToRemember = 10;
+					p.ShowYellowHoverPopups = true;
+					frmOptions options = new frmOptions();
+					options.ParentFormToControl = main;
+					options.Show();
+					Find<TextBox>(options, "txtNumberOfSearchItems").Text = "4";
+					Find<CheckBox>(options, "chkYellowPopups").Checked = false;
+					Assert.Equal(4, p.MySearchHistoryItemsToRemember);
+					Assert.False(p.ShowYellowHoverPopups);
+					Find<Button>(options, "btnCancel").PerformClick();
+					Assert.True(options.IsDisposed);
+					Assert.Equal(10, p.MySearchHistoryItemsToRemember);
+					Assert.True(p.ShowYellowHoverPopups);
+
+					options = new frmOptions();
+					options.ParentFormToControl = main;
+					options.Show();
+					Find<TextBox>(options, "txtNumberOfSearchItems").Text = "5";
+					Find<Button>(options, "btnOk").PerformClick();
+					Assert.Equal(5, p.MySearchHistoryItemsToRemember);
+				}
+				finally
+				{
+					main.Dispose();
+				}
+			}
+		}
+
+		#endregion
+
+		#region Done once
+
+		/// <summary>
+		/// A key is "not done" only the first time it is asked, also across a restart.
+		/// </summary>
+		[Fact]
+		public void DoneOnceIsFalseOnlyTheFirstTimeEvenAfterARestart()
+		{
+			string key = "CommonTests " + Guid.NewGuid();
+			Assert.False(GeneralTools.DoneOnce(key));
+			Assert.True(GeneralTools.DoneOnce(key));
+			Restart();
+			Assert.True(GeneralTools.DoneOnce(key));
+		}
+
+		#endregion
+
+		#region Verse parsing
+
+		/// <summary>
+		/// The go-to-verse text gives a 0-based book and chapter and a 1-based verse, from short or
+		/// long names; text it can't read is not Successful.
+		/// </summary>
+		[Fact]
+		public void VerseParseReadsGoodInputAndRefusesBadInput()
+		{
+			VerseParse vp = new VerseParse("John+3:16");
+			Assert.True(vp.Successful);
+			Assert.Equal(new[] { 42, 2, 16 }, new[] { vp.Book, vp.Chapter, vp.Verse });
+			vp = new VerseParse("1 Sam+17:4");
+			Assert.Equal(new[] { 8, 16, 4 }, new[] { vp.Book, vp.Chapter, vp.Verse });
+			vp = new VerseParse("Song of Solomon 2:1-3");
+			Assert.Equal(new[] { 21, 1, 1 }, new[] { vp.Book, vp.Chapter, vp.Verse });
+
+			foreach (string bad in new[] { "Jhn+3:16", "John+x:16", "John+0:1", "John+3:0", "", "3:16" })
+				Assert.False(new VerseParse(bad).Successful, bad);
+		}
+
+		#endregion
+
+		#region Stylesheet
+
+		/// <summary>
+		/// RefreshCSS writes the font, size, colours and scroll bars of the preferences into the
+		/// stylesheet every page header links to.
+		/// </summary>
+		[Fact]
+		public void StylesheetFollowsFontAndColourPreferences()
+		{
+			using (new KeptState())
+			{
+				Preferences p = Preferences.Instance;
+				p.DisplayFont = "Georgia";
+				p.DisplayFontSize = "12";
+				p.FontSizeIncrease();
+				p.FontColor = GeneralTools.ColorToHex(System.Drawing.Color.FromArgb(0x11, 0x22, 0x33));
+				p.LinksColor = "#AA0000";
+				p.BackgroundColor = "#FFFFEE";
+				p.ScrollBarColorName = "GOLD";
+				GeneralTools.RefreshCSS();
+
+				string css = File.ReadAllText(Config.CSSPath);
+				Assert.Contains("font-family: 'Georgia'; font-size: 13pt; color: #112233; background-color: #FFFFEE;", css);
+				Assert.Contains("a { color: #AA0000; }", css);
+				Assert.Contains("scrollbar-face-color: #FFD700", css);
+				Assert.StartsWith("<html><head><link rel=\"stylesheet\" type=\"text/css\" href=\"" + new Uri(Config.CSSPath).AbsoluteUri + "\">", GeneralTools.HtmlHeader());
+
+				p.FontSizeDecrease();
+				p.FontSizeDecrease();
+				GeneralTools.RefreshCSS();
+				Assert.Contains("font-size: 11pt;", File.ReadAllText(Config.CSSPath));
+			}
+			GeneralTools.RefreshCSS();
+		}
+
+		#endregion
+
+		#region Registration and error reports
+
+		/// <summary>
+		/// frmRegister refuses an empty address itself, sends an address to the service (Free:
+		/// AddCustomerEmail), and the stand-in's refusal leaves the copy unregistered; with the
+		/// service stopped the refusal is the same. The Store edition's DoRegister is refused too.
+		/// </summary>
+		[Fact]
+		public void RegistrationIsRefusedByTheStandInAndWhenTheServiceIsDown()
+		{
+			using (new KeptState())
+			using (StandInService service = new StandInService())
+			using (frmRegister form = new frmRegister())
+			{
+				SetSetting("AppFlavour", "Free");
+				Restart();
+				form.Show();
+				Button register = Find<Button>(form, "btnRegister");
+
+				Assert.Contains("Please enter your e-mail address.", DismissingMessageBoxes(register.PerformClick));
+
+				Find<TextBox>(form, "txtEmail").Text = "reader@example.org";
+				List<string> messages = DismissingMessageBoxes(register.PerformClick);
+				Assert.True(service.WaitFor("AddCustomerEmail from reader@example.org: refused"));
+				Assert.Contains("The registration could not be completed. Please try again later.", messages);
+				Assert.False(GeneralTools.IsRegistered());
+				Assert.True(form.Visible);
+
+				SetSetting("AppFlavour", "Store");
+				Restart();
+				GeneralTools.DoRegister();
+				Assert.True(service.WaitFor("AddCustomerCD from : refused"));
+				Assert.False(GeneralTools.IsRegistered());
+
+				service.Dispose();
+				Assert.Contains("The registration could not be completed. Please try again later.", DismissingMessageBoxes(register.PerformClick));
+				Assert.False(GeneralTools.IsRegistered());
+				form.Close();
+			}
+		}
+
+		/// <summary>
+		/// An error reaching the program's last-chance handler lands in the user's Errors.log and in
+		/// the service's log; with the service stopped publishing still doesn't throw.
+		/// </summary>
+		[Fact]
+		public void PublishedErrorReachesTheServiceLog()
+		{
+			string marker = "CommonTests error " + Guid.NewGuid();
+			using (new KeptState())
+			using (StandInService service = new StandInService())
+			{
+				MethodInfo handler = typeof(MainForm).GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+				handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException(marker)) });
+				Assert.True(service.WaitFor("ReportError logged"));
+				Assert.Contains(marker, File.ReadAllText(service.Log));
+				Assert.Contains(marker, File.ReadAllText(Path.Combine(Config.UserDataPath, "Errors.log")));
+
+				service.Dispose();
+				ExceptionPublisher.Publish(new InvalidOperationException(marker), "CommonTests");
+			}
+		}
+
+		#endregion
+	}
+}

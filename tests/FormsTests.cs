@@ -1,0 +1,358 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Core.Common;
+using Core.Objects;
+using Janus.Windows.UI.CommandBars;
+using WinUI;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The smaller forms through their own handlers: Copy Verses settings, Check for Updates, the
+	/// TalbeNor Explorer, the notes editor, Add Bibles from a CD folder and Add Books > Maps.
+	/// </summary>
+	public class FormsTests
+	{
+		#region Helpers
+
+		private static string AppFile(params string[] parts)
+		{
+			string path = Config.ApplicationPath;
+			foreach (string part in parts) path = Path.Combine(path, part);
+			return path;
+		}
+
+		private static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		private static void Call(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+		}
+
+		/// <summary>A Janus command click as the toolbars raise it.</summary>
+		private static CommandEventArgs Command(string key)
+		{
+			ConstructorInfo ctor = typeof(CommandEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(UICommand) }, null);
+			return (CommandEventArgs)ctor.Invoke(new object[] { new UICommand(key) });
+		}
+
+		/// <summary>Runs the action while a timer closes every message box, and returns their texts.</summary>
+		private static List<string> DismissingMessageBoxes(Action action)
+		{
+			List<string> texts = new List<string>();
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				List<Form> open = new List<Form>();
+				foreach (Form f in Application.OpenForms) open.Add(f);
+				foreach (Form f in open)
+				{
+					if (f.GetType().Name != "MessageBoxForm") continue;
+					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+					f.Close();
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return texts;
+		}
+
+		/// <summary>Keeps a file's content (or its absence) and puts it back on Dispose.</summary>
+		private sealed class KeptFile : IDisposable
+		{
+			private readonly string path;
+			private readonly byte[] content;
+
+			public KeptFile(string path)
+			{
+				this.path = path;
+				content = File.Exists(path) ? File.ReadAllBytes(path) : null;
+			}
+
+			public void Dispose()
+			{
+				if (content != null) File.WriteAllBytes(path, content);
+				else File.Delete(path);
+			}
+		}
+
+		/// <summary>Sets the CDDrives setting of WinUI.exe.config beside the tests.</summary>
+		private static void SetCDDrives(string value)
+		{
+			string configPath = AppFile("WinUI.exe.config");
+			XmlDocument doc = new XmlDocument();
+			doc.Load(configPath);
+			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='CDDrives']")).SetAttribute("value", value);
+			doc.Save(configPath);
+		}
+
+		#endregion
+
+		#region Copy Verses
+
+		/// <summary>
+		/// The first open writes a default row (verses 1-2 of the last chapter read); the choices
+		/// made are saved on close and shown again next time.
+		/// </summary>
+		[Fact]
+		public void CopyVersesRemembersTheLastChoices()
+		{
+			using (new KeptFile(Config.CopyVerseDatasetPath))
+			{
+				File.Delete(Config.CopyVerseDatasetPath);
+				using (WinUI.CopyVerses.frmCopyVerses form = new WinUI.CopyVerses.frmCopyVerses())
+				{
+					Assert.True(File.Exists(Config.CopyVerseDatasetPath));
+					Assert.Equal("1", Field<Control>(form, "txtFromVerse").Text);
+					Assert.Equal("2", Field<Control>(form, "txtToVerse").Text);
+					form.Show();
+					Field<Control>(form, "txtFromChapter").Text = "3";
+					Field<Control>(form, "txtFromVerse").Text = "16";
+					Field<Control>(form, "txtToChapter").Text = "3";
+					Field<Control>(form, "txtToVerse").Text = "18";
+					Field<Janus.Windows.EditControls.UIRadioButton>(form, "rbParaSimple").Checked = true;
+					Field<Janus.Windows.EditControls.UICheckBox>(form, "chkHTML").Checked = false;
+					form.Close();
+				}
+				using (WinUI.CopyVerses.frmCopyVerses form = new WinUI.CopyVerses.frmCopyVerses())
+				{
+					Assert.Equal(new[] { "3", "16", "3", "18" }, new[] { "txtFromChapter", "txtFromVerse", "txtToChapter", "txtToVerse" }.Select(n => Field<Control>(form, n).Text));
+					Assert.True(Field<Janus.Windows.EditControls.UIRadioButton>(form, "rbParaSimple").Checked);
+					Assert.False(Field<Janus.Windows.EditControls.UICheckBox>(form, "chkHTML").Checked);
+				}
+				string xml = File.ReadAllText(Config.CopyVerseDatasetPath);
+				Assert.Contains("<FromVerse>15</FromVerse>", xml);
+				Assert.Contains("<Setting>1</Setting>", xml);
+				Assert.Contains("<Format>1</Format>", xml);
+			}
+		}
+
+		#endregion
+
+		#region Check for Updates
+
+		/// <summary>
+		/// The version file of UpdateCheckUrl gives "newer" (with a download button), "latest", or
+		/// "unable to check" when it can't be read.
+		/// </summary>
+		[Fact]
+		public void UpdateCheckSaysNewerSameOrUnreachable()
+		{
+			string versionFile = AppFile(Config.AppSetting("UpdateCheckUrl"));
+			using (new KeptFile(versionFile))
+			{
+				File.WriteAllText(versionFile, "999.1.0.0\n");
+				Assert.Equal(new[] { "A newer version (999.1.0.0)", "True" }, UpdateCheckAnswer());
+				File.WriteAllText(versionFile, Application.ProductVersion + "\n");
+				Assert.Equal(new[] { "You have the latest version", "False" }, UpdateCheckAnswer());
+				File.Delete(versionFile);
+				Assert.Equal(new[] { "Unable to check for updates", "False" }, UpdateCheckAnswer());
+			}
+		}
+
+		private static string[] UpdateCheckAnswer()
+		{
+			using (WinUI.Help.frmUpdateCheck form = new WinUI.Help.frmUpdateCheck())
+			{
+				form.Show();
+				string status = Field<Label>(form, "lblStatus").Text;
+				string prefix = status.StartsWith("A newer") ? "A newer version (999.1.0.0)" : status.StartsWith("You have") ? "You have the latest version" : status.StartsWith("Unable") ? "Unable to check for updates" : status;
+				string result = Field<Button>(form, "btnDownload").Visible.ToString();
+				form.Close();
+				return new[] { prefix, result };
+			}
+		}
+
+		#endregion
+
+		#region TalbeNor Explorer
+
+		/// <summary>
+		/// A search lists the lines of the sample book that hold the text, whatever its case, and
+		/// shows the first in its book; no hit and no text say so.
+		/// </summary>
+		[Fact]
+		public void TalbeNorSearchListsAndShowsAHit()
+		{
+			using (TalbeNorCore.frmTalbenor form = new TalbeNorCore.frmTalbenor())
+			{
+				form.Show();
+				TextBox search = Field<TextBox>(form, "txtSearch");
+				Button button = Field<Button>(form, "btnSearch");
+				ListBox results = Field<ListBox>(form, "lstResults");
+				search.Text = "STILL WATERS";
+				button.PerformClick();
+				Assert.Equal(2, results.Items.Count);
+				Assert.StartsWith("A Walk Through the Psalms (sample): He leads them to green pastures", (string)results.Items[0]);
+				Assert.Equal("A Walk Through the Psalms (sample): Chapter 2. Still Waters", (string)results.Items[1]);
+				string shown = Field<Core.UserControls.WebBrowserUI.HtmlControl>(form, "htmlResult").PlainText;
+				Assert.Contains("He leads them to green pastures and beside still waters", shown);
+				Assert.Contains("The psalm ends at a table", shown);
+
+				search.Text = "unicorn";
+				button.PerformClick();
+				Assert.Equal(0, results.Items.Count);
+				Assert.Equal("No results found.", Field<Label>(form, "lblStatus").Text);
+				search.Text = " ";
+				button.PerformClick();
+				Assert.Equal("Please type the words to search for.", Field<Label>(form, "lblStatus").Text);
+				form.Close();
+			}
+		}
+
+		#endregion
+
+		#region Notes
+
+		/// <summary>
+		/// The toolbar formats the note; closing saves it as XHTML and the next open shows it again.
+		/// </summary>
+		[Fact]
+		public void NotesEditorSavesFormattedXhtml()
+		{
+			const int book = 64, chapter = 0;
+			using (new KeptFile(Path.Combine(Config.UserDataPath, "Notes.xml")))
+			{
+				GeneralTools.AddUpdateANote(book, chapter, "");
+				string expected = "<p><b>Grace</b> and <i>peace</i></p><ol><li>first</li><li>second</li></ol><ul style=\"margin-left:40px\"><li>third</li></ul>";
+				using (WinUI.Notes.frmNotes form = new WinUI.Notes.frmNotes())
+				{
+					form.BookID = book;
+					form.ChapterID = chapter;
+					form.Show();
+					XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(form, "xhtml");
+					Assert.Equal("", editor.BodyXml);
+					editor.Text = "Grace and peace\nfirst\nsecond\nthird";
+					foreach (object[] step in new[] {
+						new object[] { 0, 5, "BOLD" }, new object[] { 10, 5, "ITALICS" }, new object[] { 16, 10, "NUMBER" },
+						new object[] { 36, 0, "BULLET" }, new object[] { 37, 0, "INDENT" } })
+					{
+						editor.Select((int)step[0], (int)step[1]);
+						Call(form, "Button_CommandClick", form, Command((string)step[2]));
+					}
+					Assert.Equal(expected, editor.BodyXml);
+					form.Close();
+				}
+				Assert.Equal(expected, GeneralTools.GetANote(book, chapter));
+				using (WinUI.Notes.frmNotes form = new WinUI.Notes.frmNotes())
+				{
+					form.BookID = book;
+					form.ChapterID = chapter;
+					form.Show();
+					XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(form, "xhtml");
+					Assert.Equal(expected, editor.BodyXml);
+					Assert.Equal("Grace and peace\n1. first\n2. second\n\t\u2022 third", editor.Text);
+					editor.BodyXml = "";
+					form.Close();
+				}
+			}
+		}
+
+		#endregion
+
+		#region Adding from the CD
+
+		/// <summary>A folder laid out like the Bible CD, named by the CDDrives setting.</summary>
+		private sealed class FakeCD : IDisposable
+		{
+			public readonly string Folder = Path.Combine(Path.GetTempPath(), "FormsTestsCD" + Guid.NewGuid().ToString("N"));
+			private readonly string config = File.ReadAllText(AppFile("WinUI.exe.config"));
+
+			public FakeCD()
+			{
+				foreach (string sub in new[] { "bibles", "commentaries", "references", "maps", "zip" })
+					Directory.CreateDirectory(Path.Combine(Folder, sub));
+				File.WriteAllText(Path.Combine(Folder, "zip", "CDSample.bix"),
+					"<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<bible short=\"CDS\" long=\"CD Sample Bible\" language=\"English\">"
+					+ "<description>A one-verse Bible written for the tests.</description>"
+					+ "<book n=\"43\"><chapter n=\"3\"><v n=\"16\">For God so loved the world.</v></chapter></book></bible>");
+				new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(Path.Combine(Folder, "bibles", "CDSample.zip"), Path.Combine(Folder, "zip"), false, "");
+				File.WriteAllText(Path.Combine(Folder, "commentaries", "Notes.bix"), "<commentary/>");
+				File.WriteAllText(Path.Combine(Folder, "references", "Dict.bix"), "<reference/>");
+				File.WriteAllText(Path.Combine(Folder, "maps", "FormsTests new map.png"), "new");
+				File.WriteAllText(Path.Combine(Folder, "maps", "Sample Map (placeholder).png"), "CD copy");
+				SetCDDrives(Folder);
+			}
+
+			public void Dispose()
+			{
+				File.WriteAllText(AppFile("WinUI.exe.config"), config);
+				Directory.Delete(Folder, true);
+				File.Delete(AppFile("bibles", "CDSample.bix"));
+				File.Delete(AppFile("bibles", "CDSample.zip"));
+				File.Delete(AppFile("maps", "FormsTests new map.png"));
+				BibleCollection.Reload();
+			}
+		}
+
+		/// <summary>
+		/// Add Bibles lists the CD folder, shows the chosen Bible's name and description, installs
+		/// it (unzipped), refuses it the second time, removes the zip on close; the Bible is there
+		/// on the next start.
+		/// </summary>
+		[Fact]
+		public void AddBiblesFromTheCDFolder()
+		{
+			using (FakeCD cd = new FakeCD())
+			using (WinUI.AddFromCD.frmAddFromCD form = new WinUI.AddFromCD.frmAddFromCD())
+			{
+				form.Show();
+				Assert.Equal(cd.Folder, Field<ComboBox>(form, "cboDrives").Text);
+				TreeView tv = Field<TreeView>(form, "tv");
+				Assert.Equal(new[] { "CDSample.zip", "Notes.bix", "Dict.bix" }, new[] { tv.Nodes[0].Nodes[0].Text, tv.Nodes[1].Nodes[0].Text, tv.Nodes[2].Nodes[0].Text });
+				tv.SelectedNode = tv.Nodes[0].Nodes[0];
+				Assert.Equal("CD Sample Bible", Field<Label>(form, "lblName").Text);
+				Assert.Equal("A one-verse Bible written for the tests.", Field<TextBox>(form, "txtDescription").Text);
+
+				Janus.Windows.EditControls.UIButton add = Field<Janus.Windows.EditControls.UIButton>(form, "btnAdd");
+				List<string> messages = DismissingMessageBoxes(delegate { Call(form, "btnAdd_Click", add, EventArgs.Empty); });
+				Assert.StartsWith("Successfully installed", messages[0]);
+				Assert.True(File.Exists(AppFile("bibles", "CDSample.bix")));
+				messages = DismissingMessageBoxes(delegate { Call(form, "btnAdd_Click", add, EventArgs.Empty); });
+				Assert.StartsWith("This choice is already installed", Assert.Single(messages));
+
+				form.Close();
+				Assert.False(File.Exists(AppFile("bibles", "CDSample.zip")));
+				BibleCollection.Reload();
+				Assert.Contains("CD Sample Bible", BibleCollection.Instance.Select(b => b.BibleNameLong));
+			}
+		}
+
+		/// <summary>Add Books > Maps copies the CD's maps that are missing and keeps the ones there.</summary>
+		[Fact]
+		public void AddMapsCopiesWithoutOverwriting()
+		{
+			using (FakeCD cd = new FakeCD())
+			{
+				byte[] shipped = File.ReadAllBytes(AppFile("maps", "Sample Map (placeholder).png"));
+				MainForm main = new MainForm();
+				try
+				{
+					MainForm.ss.Close(null);
+					List<string> messages = DismissingMessageBoxes(delegate { Call(main, "cbMainForm_CommandClick", main, Command("ADDBOOKS_MAPS")); });
+					Assert.Equal(new[] { "Please insert your Bible CD.", "Complete" }, messages);
+				}
+				finally
+				{
+					main.Dispose();
+				}
+				Assert.Equal("new", File.ReadAllText(AppFile("maps", "FormsTests new map.png")));
+				Assert.Equal(shipped, File.ReadAllBytes(AppFile("maps", "Sample Map (placeholder).png")));
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The forms' resources (.resx) and the embedded files: every form builds from its resources and
+	/// opens, and Help > Copyright has its document.
+	/// </summary>
+	public class ResourcesTests
+	{
+		#region Helpers
+
+		/// <summary>
+		/// Runs the action while a timer closes every message box that opens, and returns their texts.
+		/// </summary>
+		private static List<string> DismissingMessageBoxes(Action action)
+		{
+			List<string> texts = new List<string>();
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				List<Form> open = new List<Form>();
+				foreach (Form f in Application.OpenForms)
+					open.Add(f);
+				foreach (Form f in open)
+				{
+					if (f.GetType().FullName.IndexOf("MessageBox") >= 0)
+					{
+						foreach (Control c in f.Controls)
+							texts.Add(c.Text);
+						texts.Add(f.Text);
+						f.Close();
+					}
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return texts;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Each form looks its images, icons and image lists up in its own resources while it is
+		/// built: a missing name or a wrong type throws in the constructor (MainForm's swallows it and
+		/// stops before the end of InitializeComponent, whose last steps set the title "Loading...").
+		/// The Stories window takes its tab icons from the embedded GIFs and says "temporary
+		/// difficulty" when one is missing. Help > Copyright writes out the embedded copyright.doc.
+		/// </summary>
+		[Fact]
+		public void EveryFormOpensFromItsResources()
+		{
+			WinUI.MainForm main = new WinUI.MainForm();
+			try
+			{
+				Assert.Equal("Loading...", main.Text);
+				Assert.NotNull(main.Icon);
+			}
+			finally
+			{
+				WinUI.MainForm.ss.Close(main);
+				main.Dispose();
+			}
+
+			Func<Form>[] makers =
+			{
+				() => new WinUI.frmSplash(),
+				() => new WinUI.Options.frmOptions(),
+				() => new WinUI.Search.frmSearch(),
+				() => new WinUI.Stories.frmStories(),
+				() => new WinUI.AddFromCD.frmAddFromCD(),
+				() => new WinUI.CopyVerses.frmCopyVerses(),
+				() => new WinUI.Notes.frmNotes(),
+			};
+			foreach (Func<Form> make in makers)
+			{
+				Form form = null;
+				List<string> messages = DismissingMessageBoxes(delegate
+				{
+					form = make();
+					form.Show();
+					Application.DoEvents();
+					// Closing a note window saves the note: that one is only disposed.
+					if (!(form is WinUI.Notes.frmNotes))
+						form.Close();
+				});
+				form.Dispose();
+				Assert.DoesNotContain(messages, m => m.IndexOf("difficulty") >= 0);
+			}
+
+			using (Stream doc = typeof(WinUI.MainForm).Assembly.GetManifestResourceStream("WinUI.Resources.copyright.doc"))
+			{
+				Assert.NotNull(doc);
+				Assert.Contains("Copyright", new StreamReader(doc).ReadToEnd());
+			}
+		}
+	}
+}
