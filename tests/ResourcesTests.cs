@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,12 +45,26 @@ namespace Tests
 			return texts;
 		}
 
+		/// <summary>
+		/// Every image list the form holds, with its name: all of them are filled from the resources.
+		/// </summary>
+		private static void AssertImageListsFilled(Form form)
+		{
+			foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				ImageList list = field.GetValue(form) as ImageList;
+				if (list != null)
+					Assert.True(list.Images.Count > 0, form.GetType().Name + "." + field.Name + " has no images");
+			}
+		}
+
 		#endregion
 
 		/// <summary>
 		/// Each form looks its images, icons and image lists up in its own resources while it is
-		/// built: a missing name or a wrong type throws in the constructor (MainForm's swallows it and
-		/// stops before the end of InitializeComponent, whose last steps set the title "Loading...").
+		/// built: missing resources or a wrong type throw in the constructor (MainForm's swallows it and
+		/// stops before the end of InitializeComponent, whose last steps set the title "Loading..."),
+		/// a missing name leaves its image list empty.
 		/// The Stories window takes its tab icons from the embedded GIFs and says "temporary
 		/// difficulty" when one is missing. Help > Copyright writes out the embedded copyright.doc.
 		/// </summary>
@@ -60,7 +75,7 @@ namespace Tests
 			try
 			{
 				Assert.Equal("Loading...", main.Text);
-				Assert.NotNull(main.Icon);
+				AssertImageListsFilled(main);
 			}
 			finally
 			{
@@ -84,6 +99,7 @@ namespace Tests
 				List<string> messages = DismissingMessageBoxes(delegate
 				{
 					form = make();
+					AssertImageListsFilled(form);
 					form.Show();
 					Application.DoEvents();
 					// Closing a note window saves the note: that one is only disposed.

@@ -117,7 +117,7 @@ namespace WinUI
 			this.lblName.Text = Preferences.Instance.AppFlavour.ToString();
 			this.lblVersion.Text = "Version " + Application.ProductVersion;
 			object[] copyright = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
-			this.lblCopyright.Text = copyright.Length > 0 ? ((AssemblyCopyrightAttribute)copyright[0]).Copyright : "Copyright \u00a9 the authors of " + Application.ProductName + ". All rights reserved.";
+			this.lblCopyright.Text = copyright.Length > 0 ? ((AssemblyCopyrightAttribute)copyright[0]).Copyright : "Copyright \u00a9 the authors. All rights reserved.";
 		}
 	}
 }

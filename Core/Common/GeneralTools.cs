@@ -240,6 +240,7 @@ namespace Core.Common
 
 		#region Done once
 
+		private static readonly object doneOnceLock = new object();
 		private static HashSet<string> doneOnceKeys;
 
 		/// <summary>
@@ -249,7 +250,7 @@ namespace Core.Common
 		public static bool DoneOnce(string key)
 		{
 			string path = Path.Combine(Config.UserDataPath, "DoneOnce.xml");
-			lock (typeof(GeneralTools))
+			lock (doneOnceLock)
 			{
 				if (doneOnceKeys == null)
 				{

@@ -28,6 +28,7 @@ namespace Core.UserControls
 		public BibleTree(int bible, int book, int chapter)
 		{
 			this.bible = bible;
+			Dock = DockStyle.Fill;
 			HideSelection = false;
 			Build();
 			ForceBookChapter(book, chapter);

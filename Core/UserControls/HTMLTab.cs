@@ -23,7 +23,7 @@ namespace Core.UserControls
 		/// <summary>Raised when a link of the program is clicked in a page.</summary>
 		public event OnClickHTMLLinkEventHandler OnClickLink;
 
-		/// <summary>Raised when the pointer enters a verse link (its text) and leaves it ("").</summary>
+		/// <summary>Raised when the pointer enters a verse link (bible, commentary or autotabcom: its text) and leaves it ("").</summary>
 		public event OnHoverEventHandler OnHover;
 
 		#endregion
@@ -146,7 +146,7 @@ namespace Core.UserControls
 		private void page_LinkHover(HtmlControl source, string href, string text)
 		{
 			OnClickHTMLLinkEventArgs e = Decode(href);
-			bool verse = e != null && (e.HTMLTabPageType == HTMLTabPageType.Bible || e.HTMLTabPageType == HTMLTabPageType.Commentary);
+			bool verse = e != null && e.HTMLTabPageType != HTMLTabPageType.Reference;
 			if (OnHover != null) OnHover(this, new OnHoverEventArgs(verse ? text : ""));
 		}
 

@@ -29,6 +29,7 @@ namespace Core.UserControls
 		/// <summary>Creates the tree with the history kept from earlier starts.</summary>
 		public HistoryTree()
 		{
+			Dock = DockStyle.Fill;
 			HideSelection = false;
 			Build();
 		}

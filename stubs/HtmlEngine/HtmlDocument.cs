@@ -101,14 +101,21 @@ namespace HtmlEngine
 					continue;
 				}
 				int gt = TagEnd(html, lt);
-				Tag(html.Substring(lt + 1, gt - lt - 1));
+				string tag = html.Substring(lt + 1, gt - lt - 1);
+				Tag(tag);
 				i = gt + 1;
-				string name = TagName(html.Substring(lt + 1, gt - lt - 1));
-				if (Array.IndexOf(Hidden, name) >= 0)
+				string name = TagName(tag);
+				if (!tag.StartsWith("/") && Array.IndexOf(Hidden, name) >= 0)
 				{
-					// Skip everything up to the closing tag.
+					// Skip everything up to the closing tag, noting the head's stylesheet link.
 					int close = html.IndexOf("</" + name, i, StringComparison.OrdinalIgnoreCase);
-					i = close < 0 ? html.Length : close;
+					if (close < 0) close = html.Length;
+					if (name == "head")
+					{
+						int link = html.IndexOf("<link", i, close - i, StringComparison.OrdinalIgnoreCase);
+						if (link >= 0) Tag(html.Substring(link + 1, TagEnd(html, link) - link - 1));
+					}
+					i = close;
 				}
 			}
 			while (Text.Length > 0 && char.IsWhiteSpace(Text[Text.Length - 1])) Text.Length--;

@@ -351,11 +351,11 @@ namespace HtmlEngine
 
 		private Font FontFor(TextStyle s)
 		{
-			string key = s.Bold + "|" + s.Italic + "|" + s.Underline + "|" + s.Scale;
+			string key = s.Bold + "|" + s.Italic + "|" + s.Scale;
 			Font f;
 			if (!fonts.TryGetValue(key, out f))
 			{
-				FontStyle fs = (s.Bold ? FontStyle.Bold : 0) | (s.Italic ? FontStyle.Italic : 0) | (s.Underline ? FontStyle.Underline : 0);
+				FontStyle fs = (s.Bold ? FontStyle.Bold : 0) | (s.Italic ? FontStyle.Italic : 0);
 				f = new Font(Font.FontFamily, Font.Size * s.Scale, fs);
 				fonts[key] = f;
 			}
@@ -472,7 +472,7 @@ namespace HtmlEngine
 		private int OffsetY(int offset)
 		{
 			foreach (Box b in boxes)
-				if (b.Start + b.Length > offset) return lines[b.Line].Y - Margin;
+				if (b.Start + b.Length > offset) return b.Line == 0 ? 0 : lines[b.Line].Y;
 			return height;
 		}
 
@@ -582,8 +582,11 @@ namespace HtmlEngine
 							int x1 = z == box.Start + box.Length ? box.X + box.Width : box.X + Measure(t.Substring(0, z - box.Start), f);
 							g.FillRectangle(selection, x0, y, Math.Max(1, x1 - x0), f.Height);
 						}
-						if (box.Width > 0 && t.Trim().Length > 0)
-							TextRenderer.DrawText(g, t, f, new Point(box.X, y), style.Fore != Color.Empty ? style.Fore : style.Link >= 0 ? linkColor : ForeColor, flags);
+						if (box.Width == 0 || t == "\n") continue;
+						Color color = style.Fore != Color.Empty ? style.Fore : style.Link >= 0 ? linkColor : ForeColor;
+						if (t.Trim().Length > 0) TextRenderer.DrawText(g, t, f, new Point(box.X, y), color, flags);
+						if (style.Underline)
+							using (Pen pen = new Pen(color)) g.DrawLine(pen, box.X, y + f.Height - 2, box.X + box.Width - 1, y + f.Height - 2);
 					}
 				}
 			}

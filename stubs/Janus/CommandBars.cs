@@ -448,7 +448,8 @@ namespace Janus.Windows.UI.CommandBars
 			it.Enabled = c.REnabled;
 			if (it is ToolStripSeparator)
 				return;
-			it.ToolTipText = c.RToolTip;
+			it.AutoToolTip = false;
+			it.ToolTipText = r.Menu ? null : c.RToolTip;
 			if (it is ToolStripControlHost)
 				return;
 			Image img = c.RImage(r.List);
