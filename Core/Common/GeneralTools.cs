@@ -183,6 +183,9 @@ namespace Core.Common
 			}
 			catch
 			{
+				// Mono's shell execute finds xdg-open but doesn't run it: it is started here.
+				try { Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false }); }
+				catch { }
 			}
 		}
 

@@ -11,11 +11,12 @@ namespace WinUI.Help
 	{
 		#region Topic
 
-		/// <summary>The topics of the help page; each is the anchor "topicN" in it.</summary>
+		/// <summary>
+		/// The topics of the help page; each is the anchor "topicN" in it. Topic 1 is the general
+		/// help the other dialogs open.
+		/// </summary>
 		public static class Topic
 		{
-			/// <summary>Using the program: reading, notes, search and adding resources.</summary>
-			public const int General = 1;
 			/// <summary>The My Options dialog.</summary>
 			public const int Options = 2;
 		}

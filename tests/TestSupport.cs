@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Core.Common;
+using Core.Objects;
+using Janus.Windows.UI.CommandBars;
+using WinUI;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Helpers the test files share: files and settings beside the tests, reflection calls of the
+	/// forms' private members, command clicks, and message boxes closed by a timer.
+	/// </summary>
+	public static class TestSupport
+	{
+		#region Files and settings
+
+		/// <summary>WinUI.exe.config beside the tests.</summary>
+		public static string ConfigPath
+		{
+			get { return AppFile("WinUI.exe.config"); }
+		}
+
+		/// <summary>The user's preferences file.</summary>
+		public static string PrefsPath
+		{
+			get { return Path.Combine(Config.UserDataPath, "Preferences.xml"); }
+		}
+
+		/// <summary>A path under the program's folder.</summary>
+		public static string AppFile(params string[] parts)
+		{
+			string path = Config.ApplicationPath;
+			foreach (string part in parts) path = Path.Combine(path, part);
+			return path;
+		}
+
+		/// <summary>Sets an appSettings value of WinUI.exe.config beside the tests.</summary>
+		public static void SetSetting(string key, string value)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(ConfigPath);
+			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
+			doc.Save(ConfigPath);
+		}
+
+		/// <summary>What a new start does: the preferences and "done once" keys are read from disk again.</summary>
+		public static void Restart()
+		{
+			Preferences.Reload();
+			GeneralTools.ReloadDoneOnce();
+		}
+
+		#endregion
+
+		#region Reflection
+
+		/// <summary>A private instance field of a form or control.</summary>
+		public static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+		}
+
+		/// <summary>Calls a private instance method (a handler) of a form or control.</summary>
+		public static object Call(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+		}
+
+		/// <summary>A Janus command click as the toolbars raise it.</summary>
+		public static CommandEventArgs CommandArgs(string key)
+		{
+			ConstructorInfo ctor = typeof(CommandEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(UICommand) }, null);
+			return (CommandEventArgs)ctor.Invoke(new object[] { new UICommand(key) });
+		}
+
+		/// <summary>Clicks a command of a form's command handler, e.g. Command(main, "cbMainForm_CommandClick", "EDIT_COPY").</summary>
+		public static void Command(object form, string handler, string key)
+		{
+			Call(form, handler, form, CommandArgs(key));
+		}
+
+		/// <summary>A control of a form found by name.</summary>
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		#endregion
+
+		#region Dialogs
+
+		/// <summary>
+		/// Runs the action while a timer closes every message box that opens (and, when given, every
+		/// other form the filter picks), and returns the message boxes' texts.
+		/// </summary>
+		public static List<string> DismissingMessageBoxes(Action action, Func<Form, bool> alsoClose = null)
+		{
+			List<string> texts = new List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+						texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+						f.Close();
+					}
+					else if (alsoClose != null && f.Modal && alsoClose(f))
+						f.Close();
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return texts;
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// The main window, shown at a chosen chapter (first Bible, commentary and reference, compare
+	/// off, popups on, no history), with the preferences file and singleton put back on Dispose.
+	/// </summary>
+	public sealed class MainWindow : IDisposable
+	{
+		private readonly string prefs;
+		public readonly MainForm Form;
+
+		public MainWindow(int book, int chapter)
+		{
+			Preferences p = Preferences.Instance;
+			p.SaveChanges();
+			prefs = File.ReadAllText(TestSupport.PrefsPath);
+			p.LastBibleViewed = 0;
+			p.LastBookViewed = book;
+			p.LastChapterViewed = chapter;
+			p.LastCOMViewed = 0;
+			p.LastREFViewed = 0;
+			p.BibleCompareModeON = false;
+			p.ShowYellowHoverPopups = true;
+			p.MyHistory.Clear();
+			Form = new MainForm();
+			MainForm.ss.Close(null);
+			Form.Show();
+			Application.DoEvents();
+		}
+
+		/// <summary>A private field of MainForm.</summary>
+		public T Field<T>(string name)
+		{
+			return TestSupport.Field<T>(Form, name);
+		}
+
+		/// <summary>Calls a private method of MainForm.</summary>
+		public object Call(string method, params object[] args)
+		{
+			return TestSupport.Call(Form, method, args);
+		}
+
+		/// <summary>Clicks a command of one of MainForm's command handlers.</summary>
+		public void Command(string handler, string key)
+		{
+			TestSupport.Command(Form, handler, key);
+		}
+
+		public void Dispose()
+		{
+			Form.Dispose();
+			File.WriteAllText(TestSupport.PrefsPath, prefs);
+			Preferences.Reload();
+		}
+	}
+
+	/// <summary>Keeps the preferences file and WinUI.exe.config, and puts them and the singleton back.</summary>
+	public sealed class KeptState : IDisposable
+	{
+		private readonly string prefs;
+		private readonly string config = File.ReadAllText(TestSupport.ConfigPath);
+
+		public KeptState()
+		{
+			Preferences.Instance.SaveChanges();
+			prefs = File.ReadAllText(TestSupport.PrefsPath);
+		}
+
+		public void Dispose()
+		{
+			File.WriteAllText(TestSupport.PrefsPath, prefs);
+			File.WriteAllText(TestSupport.ConfigPath, config);
+			TestSupport.Restart();
+		}
+	}
+
+	/// <summary>Keeps a file's content (or its absence) and puts it back on Dispose.</summary>
+	public sealed class KeptFile : IDisposable
+	{
+		private readonly string path;
+		private readonly byte[] content;
+
+		public KeptFile(string path)
+		{
+			this.path = path;
+			content = File.Exists(path) ? File.ReadAllBytes(path) : null;
+		}
+
+		public void Dispose()
+		{
+			if (content != null) File.WriteAllBytes(path, content);
+			else File.Delete(path);
+		}
+	}
+
+	/// <summary>
+	/// The stand-in customer service (stubs/CustomerService) on a free loopback port, with
+	/// RecordCustomerUrl pointing at it (use inside a KeptState, which puts the setting back).
+	/// </summary>
+	public sealed class StandInService : IDisposable
+	{
+		public readonly string Log = Path.GetTempFileName();
+		private readonly Process process = new Process();
+		private readonly StringBuilder output = new StringBuilder();
+
+		public StandInService()
+		{
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomerService.exe");
+			if (!File.Exists(exe))
+				exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "CustomerService", "bin", "Debug", "CustomerService.exe"));
+			process.StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, Log));
+			process.StartInfo.UseShellExecute = false;
+			process.StartInfo.RedirectStandardOutput = true;
+			process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+			process.Start();
+			process.BeginOutputReadLine();
+			Assert.True(WaitFor("Listening"), "the stand-in service did not start");
+			TestSupport.SetSetting("RecordCustomerUrl", string.Format("http://127.0.0.1:{0}/RecordCustomer.asmx", port));
+		}
+
+		/// <summary>Waits up to 20 s for a line of the service's output.</summary>
+		public bool WaitFor(string text)
+		{
+			for (int i = 0; i < 200; i++)
+			{
+				lock (output)
+					if (output.ToString().Contains(text))
+						return true;
+				Thread.Sleep(100);
+			}
+			return false;
+		}
+
+		public void Dispose()
+		{
+			if (!process.HasExited)
+			{
+				process.Kill();
+				process.WaitForExit();
+			}
+		}
+	}
+
+	/// <summary>
+	/// A fake xdg-open first on PATH (Mono's Process.Start of a URL or document runs it) that
+	/// appends each call's argument as a line to a log; PATH is put back on Dispose.
+	/// </summary>
+	public sealed class FakeXdgOpen : IDisposable
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "xdg" + Guid.NewGuid().ToString("N"));
+		private readonly string path = Environment.GetEnvironmentVariable("PATH");
+		public readonly string Log;
+
+		public FakeXdgOpen()
+		{
+			Directory.CreateDirectory(folder);
+			Log = Path.Combine(folder, "opened.log");
+			string script = Path.Combine(folder, "xdg-open");
+			File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + Log + "\"\n");
+			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+		}
+
+		/// <summary>The arguments handed over so far, waiting up to 5 s for at least the count given.</summary>
+		public string[] Opened(int atLeast = 1)
+		{
+			for (int i = 0; i < 50 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < atLeast); i++)
+				Thread.Sleep(100);
+			return File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("PATH", path);
+			Directory.Delete(folder, true);
+		}
+	}
+}
