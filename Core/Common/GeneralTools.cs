@@ -223,6 +223,7 @@ namespace Core.Common
 		private static string PlainText(string html)
 		{
 			string text = Regex.Replace(html, @"<(br|/p|/tr|/div|hr)[^>]*>", "\n", RegexOptions.IgnoreCase);
+			text = Regex.Replace(text, @"</t[dh]>", " ", RegexOptions.IgnoreCase);
 			return HttpUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", "")).Trim();
 		}
 

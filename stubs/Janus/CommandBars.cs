@@ -464,7 +464,7 @@ namespace Janus.Windows.UI.CommandBars
 				it.DisplayStyle = s == CommandStyle.Text || img == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
 			ToolStripMenuItem mi = it as ToolStripMenuItem;
 			if (mi != null && c.RShortcut != Shortcut.None)
-				mi.ShortcutKeyDisplayString = new KeysConverter().ConvertToString((Keys)c.RShortcut);
+				mi.ShortcutKeyDisplayString = System.Text.RegularExpressions.Regex.Replace(new KeysConverter().ConvertToString((Keys)c.RShortcut), @"\bD(\d)$", "$1");
 		}
 
 		/// <summary>Shows the current state of every command on its items.</summary>

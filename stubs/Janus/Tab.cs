@@ -56,8 +56,13 @@ namespace Janus.Windows.UI.Tab
 		/// <summary>Removes a page.</summary>
 		public void Remove(UITabPage page) { owner.Controls.Remove(page); }
 
-		/// <summary>Removes every page.</summary>
-		public void Clear() { foreach (UITabPage p in List.ToArray()) owner.Controls.Remove(p); }
+		/// <summary>Removes every page; no page is selected afterwards and no event is raised.</summary>
+		public void Clear()
+		{
+			owner.ClearSelection();
+			foreach (UITabPage p in List.ToArray())
+				owner.Controls.Remove(p);
+		}
 
 		/// <summary>Number of pages.</summary>
 		public int Count { get { return List.Count; } }
@@ -129,6 +134,8 @@ namespace Janus.Windows.UI.Tab
 		#endregion
 
 		#region Selection
+		internal void ClearSelection() { selected = -1; }
+
 		private void Select(int index)
 		{
 			selected = index;
@@ -171,9 +178,9 @@ namespace Janus.Windows.UI.Tab
 			if (i < 0)
 				return;
 			pages.List.RemoveAt(i);
-			if (pages.Count == 0)
+			if (pages.Count == 0 || selected < 0)
 				selected = -1;
-			else if (i < selected || selected >= pages.Count)
+			else if (i < selected)
 				selected--;
 			else if (i == selected)
 				Select(Math.Min(i, pages.Count - 1));
