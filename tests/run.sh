@@ -7,4 +7,4 @@ dotnet build WinUI.sln -nologo -v q || exit 1
 export MONO_IOMAP=all
 export XDG_CONFIG_HOME=$(mktemp -d)
 cd tests/bin/Debug || exit 1
-xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none "$@"
+timeout 3000 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none "$@"
