@@ -209,7 +209,7 @@ namespace Tests
 				File.Delete(Path.Combine(Config.UserDataPath, "Preferences.xml"));
 				Restart();
 				Assert.All(Preferences.Instance.MainFormTopLeftWidthHeight.Split(','), s => int.Parse(s));
-				Assert.Equal(Config.AppSetting("AppFlavour"), Preferences.Instance.AppFlavour.ToString());
+				Assert.Equal((ApplicationFlavour)Enum.Parse(typeof(ApplicationFlavour), Config.AppSetting("AppFlavour")), Preferences.Instance.AppFlavour);
 				Assert.Empty(Preferences.Instance.MySearchHistory);
 			}
 		}

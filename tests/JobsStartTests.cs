@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Core.Common;
 using Core.Objects;
 using Core.UserControls;
+using HtmlEngine;
+using Janus.Windows.EditControls;
 using Janus.Windows.UI.Dock;
 using WinUI;
 using Xunit;
@@ -28,37 +30,61 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Runs MainForm.Main as a start does. Once the window is up with no dialog over it, the
-		/// action runs on it (exceptions there would reach the program's own handler, so it only
-		/// records) and the window is closed with File > Exit. Message boxes and the dialogs the
-		/// filter picks are closed by the timer; the dialogs seen are returned by type name.
+		/// Runs MainForm.Main as a start does. Each dialog that opens over it is given to onDialog
+		/// and closed; once the window is up with none, whenShown runs on it (exceptions there
+		/// reach the program's own handler, so it only records) and File > Exit closes it. Returns
+		/// the dialogs' type names and the texts of the message boxes, which are closed too.
+		/// The splash is closed as soon as it is up: its second UI thread and the test's share
+		/// Mono's X connection and can stall each other.
 		/// </summary>
-		private static List<string> RunMain(Action<MainForm> whenShown, Func<Form, bool> dialog = null)
+		private static List<string> RunMain(Action<MainForm> whenShown, Action<Form> onDialog = null)
 		{
 			List<string> seen = new List<string>();
-			bool done = false;
+			bool done = false, busy = false;
 			Timer timer = new Timer();
-			timer.Interval = 200;
+			timer.Interval = 20;
 			timer.Tick += delegate
 			{
-				List<Form> open = Application.OpenForms.Cast<Form>().ToList();
-				foreach (Form f in open.Where(f => f.Modal && !(f is MainForm) && f.GetType().Name != "MessageBoxForm"))
-					if (!seen.Contains(f.GetType().Name)) seen.Add(f.GetType().Name);
-				MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible);
-				if (done || main == null || open.Any(f => f.Modal)) return;
-				done = true;
-				whenShown(main);
-				Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
+				if (busy) return;
+				busy = true;
+				try
+				{
+					if (MainForm.ss != null) MainForm.ss.Close(null);
+					List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+					Form dialog = open.FirstOrDefault(f => f.Modal && f.Visible && !(f is MainForm) && f.GetType().Name != "MessageBoxForm");
+					if (dialog != null)
+					{
+						seen.Add(dialog.GetType().Name);
+						if (onDialog != null) onDialog(dialog);
+						dialog.Close();
+						return;
+					}
+					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible);
+					if (done || main == null || open.Any(f => f.Modal && f.Visible)) return;
+					done = true;
+					whenShown(main);
+					Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
+				}
+				finally { busy = false; }
 			};
 			timer.Start();
 			try
 			{
-				DismissingMessageBoxes(delegate { typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); },
-					f => !(f is MainForm) && (dialog == null || dialog(f)));
+				seen.AddRange(DismissingMessageBoxes(delegate { typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }));
 			}
 			finally { timer.Stop(); timer.Dispose(); }
 			Assert.True(done, "the main window did not come up");
 			return seen;
+		}
+
+		private static HtmlView View(HTMLTab tab)
+		{
+			return tab.HTMLCurrentTabPage.HTMLControl.View;
+		}
+
+		private static string Chapter(int bible, int book, int chapter)
+		{
+			return BibleCollection.Instance[bible].Books[book].Chapters[chapter].GetChapterHTML();
 		}
 
 		#endregion
@@ -117,6 +143,383 @@ namespace Tests
 				Assert.Equal(BibleCollection.Instance[0].Books[42].Chapters[2].GetChapterHTML(), second[3]);
 				Assert.StartsWith("1 ", second[4]);
 				Assert.Contains("John 3:1", second[4]);
+			}
+		}
+
+		/// <summary>
+		/// Free and Bible copies ask to register at start (Bible also shows the trial); the address
+		/// entered goes to the customer service, whose stand-in refuses it, so the copy stays
+		/// unregistered. BiblePro shows neither dialog.
+		/// </summary>
+		[Fact]
+		public void FreeAndBibleEditionsAskToRegisterAndTheServiceRefuses()
+		{
+			string doneOnce = Path.Combine(Config.UserDataPath, "DoneOnce.xml"), trial = Path.Combine(Config.UserDataPath, "Trial.xml");
+			using (new KeptState())
+			using (new KeptFile(doneOnce))
+			using (new KeptFile(trial))
+			using (StandInService service = new StandInService())
+			{
+				File.Delete(doneOnce);
+				SetSetting("AppFlavour", "Free");
+				Restart();
+				List<string> seen = RunMain(f => { }, delegate(Form d)
+				{
+					Find<TextBox>(d, "txtEmail").Text = "reader@example.org";
+					Find<Button>(d, "btnRegister").PerformClick();
+				});
+				Assert.Equal("frmRegister", seen[0]);
+				Assert.Contains("The registration could not be completed. Please try again later.", seen);
+				Assert.True(service.WaitFor("AddCustomerEmail from reader@example.org: refused"));
+				Assert.False(GeneralTools.IsRegistered());
+
+				SetSetting("AppFlavour", "Bible");
+				Restart();
+				Assert.Equal(new[] { "frmRegister", "frmTrialPeriod" }, RunMain(f => { }).Where(t => t.StartsWith("frm")));
+				SetSetting("AppFlavour", "BiblePro");
+				Restart();
+				Assert.DoesNotContain(RunMain(f => { }), t => t.StartsWith("frm"));
+			}
+		}
+
+		#endregion
+
+		#region Reading and navigating
+
+		/// <summary>
+		/// Go to verse: "John" 3 16 shows John 3 (through the verse box's Enter too); an unknown
+		/// book or a chapter the Bible hasn't gives the code's message and keeps the chapter.
+		/// </summary>
+		[Fact]
+		public void GoToVerseShowsTheChapterOrSaysItCannot()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				TextBox chapter = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Chapter1").Control;
+				TextBox verse = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Verse1").Control;
+				m.Field<UIComboBox>("cboGoControl").Text = "John";
+				chapter.Text = "3";
+				verse.Text = "16";
+				m.Command("cbMainForm_CommandClick", "GO_GO");
+				Assert.Equal(Chapter(0, 42, 2), m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+				Assert.StartsWith("John 3 ", m.Form.Text);
+
+				m.Field<UIComboBox>("cboGoControl").Text = "Psalms";
+				chapter.Text = "23";
+				m.Call("GO_Verse1_KeyDown", verse, new KeyEventArgs(Keys.Enter));
+				Assert.StartsWith("Psalms 23 ", m.Form.Text);
+
+				m.Field<UIComboBox>("cboGoControl").Text = "Jhn";
+				Assert.Equal(new[] { "Unable to determine what Book/Chapter/Verse you wish to see.\n\nYou Entered: Jhn+23:16" },
+					DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "GO_GO"); }));
+				m.Field<UIComboBox>("cboGoControl").Text = "John";
+				chapter.Text = "30";
+				Assert.Equal(new[] { "Unable to determine what Book/Chapter/Verse you wish to see.\n\nYou Entered: John+30:16" },
+					DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "GO_GO"); }));
+				Assert.Equal("1", chapter.Text);
+				Assert.StartsWith("Psalms 23 ", m.Form.Text);
+			}
+		}
+
+		/// <summary>
+		/// A reference link under a verse opens the entry in the reference pane, and an
+		/// "autotabcom" link switches the commentary pane to that commentary at its chapter.
+		/// </summary>
+		[Fact]
+		public void ReferenceAndCommentaryLinksOpenTheirPanes()
+		{
+			using (MainWindow m = new MainWindow(39, 2))
+			{
+				HTMLTab bible = m.Field<HTMLTab>("thMain"), reference = m.Field<HTMLTab>("thRef"), commentary = m.Field<HTMLTab>("thCom");
+				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				commentary.HTMLSetTabPage("SME");
+				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "reference|NTB|BAPTISM|39|2|12"));
+				Assert.Equal("NTB", reference.HTMLCurrentTabPage.Text);
+				Assert.Equal(ReferenceCollection.Instance[reference.SelectedIndex].GetReferenceHTMLByUniqueID("BAPTISM"), reference.HTMLCurrentHTMLText);
+
+				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "autotabcom|SCN||39|2|12"));
+				Assert.Equal("SCN", commentary.HTMLCurrentTabPage.Text);
+				Assert.Equal(CommentaryCollection.Instance[commentary.SelectedIndex].GetCommentaryHTML(39, 2), commentary.HTMLCurrentHTMLText);
+				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+			}
+		}
+
+		/// <summary>
+		/// REF_YELLOW, COM_YELLOW and SEARCH_YELLOW each turn the hover popup off or on again.
+		/// </summary>
+		[Fact]
+		public void YellowCommandsTurnTheHoverPopupOffAndOn()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				HtmlView view = View(m.Field<HTMLTab>("thCom"));
+				HtmlLink verse = view.Links.First(l => l.Href.StartsWith("commentary|||0|0|0"));
+				Control popup = m.Field<Control>("popup");
+				Func<bool> hover = delegate { view.InvokeHover(null); view.InvokeHover(verse); return popup.Visible; };
+				Assert.True(hover());
+				m.Command("cbRef_CommandClick", "REF_YELLOW");
+				Assert.False(hover());
+				m.Command("cbCom_CommandClick", "COM_YELLOW");
+				Assert.True(hover());
+				m.Command("cbSearch_CommandClick", "SEARCH_YELLOW");
+				Assert.False(hover());
+			}
+		}
+
+		/// <summary>
+		/// Choosing the Strong's tab shows its start page, the dictionary tab its entries for the
+		/// chapter; picking an entry in the navigator combo shows it.
+		/// </summary>
+		[Fact]
+		public void ReferenceTabAndNavigatorComboShowTheEntry()
+		{
+			using (MainWindow m = new MainWindow(39, 2))
+			{
+				HTMLTab reference = m.Field<HTMLTab>("thRef");
+				UIComboBox combo = m.Field<UIComboBox>("cboRefControl");
+				reference.SelectedIndex = 1;
+				Assert.Equal(ReferenceCollection.Instance[1].GetReferenceHTML("STRONGS"), reference.HTMLCurrentHTMLText);
+				reference.SelectedIndex = 0;
+				Reference ntb = ReferenceCollection.Instance[0];
+				Assert.Equal(ntb.GetReferenceHTML(39, 2), reference.HTMLCurrentHTMLText);
+				Assert.Equal(0, Preferences.Instance.LastREFViewed);
+				combo.SelectedIndex = combo.FindStringExact("JORDAN");
+				Assert.Equal(ntb.GetReferenceHTMLByUniqueID("JORDAN"), reference.HTMLCurrentHTMLText);
+			}
+		}
+
+		/// <summary>
+		/// TOOLS_COMPARE shows the two Bibles side by side, the From/To combos choose them, and
+		/// TOOLS_COMPARE again goes back to the one Bible.
+		/// </summary>
+		[Fact]
+		public void CompareShowsTwoBiblesAndTogglesBack()
+		{
+			using (MainWindow m = new MainWindow(42, 2))
+			{
+				HTMLTab bible = m.Field<HTMLTab>("thMain");
+				string single = bible.HTMLCurrentHTMLText;
+				m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
+				string both = bible.HTMLCurrentHTMLText;
+				Assert.True(both.IndexOf("King James Version") > 0 && both.IndexOf("World English Bible") > both.IndexOf("King James Version"));
+				m.Field<UIComboBox>("cboCompareBibleFrom").SelectedIndex = 1;
+				m.Field<UIComboBox>("cboCompareBibleTo").SelectedIndex = 0;
+				Assert.True(bible.HTMLCurrentHTMLText.IndexOf("World English Bible") < bible.HTMLCurrentHTMLText.IndexOf("King James Version"));
+				m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
+				Assert.False(Preferences.Instance.BibleCompareModeON);
+				Assert.Equal(single, bible.HTMLCurrentHTMLText);
+			}
+		}
+
+		/// <summary>VIEW_LINKS puts the reference links under the verses and takes them away again.</summary>
+		[Fact]
+		public void ViewLinksTurnsTheLinksUnderVersesOnAndOff()
+		{
+			using (MainWindow m = new MainWindow(39, 2))
+			{
+				HTMLTab bible = m.Field<HTMLTab>("thMain");
+				Assert.DoesNotContain("autotabcom|", bible.HTMLCurrentHTMLText);
+				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				Assert.Contains("<a href=\"reference|NTB|BAPTISM|39|2|12\">", bible.HTMLCurrentHTMLText);
+				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				Assert.DoesNotContain("autotabcom|", bible.HTMLCurrentHTMLText);
+			}
+		}
+
+		/// <summary>INCREASEFONT and DECREASEFONT change the stylesheet and every pane draws with it.</summary>
+		[Fact]
+		public void FontSizeChangesTheStylesheetAndThePanes()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				float size = float.Parse(Preferences.Instance.DisplayFontSize);
+				m.Command("cbMainForm_CommandClick", "INCREASEFONT");
+				Assert.Contains("font-size: " + (size + 1) + "pt;", File.ReadAllText(Config.CSSPath));
+				Assert.Equal(size + 1, View(m.Field<HTMLTab>("thMain")).Font.SizeInPoints);
+				Assert.Equal(size + 1, View(m.Field<HTMLTab>("thCom")).Font.SizeInPoints);
+				m.Command("cbMainForm_CommandClick", "DECREASEFONT");
+				Assert.Equal(size, View(m.Field<HTMLTab>("thRef")).Font.SizeInPoints);
+			}
+			GeneralTools.RefreshCSS();
+		}
+
+		#endregion
+
+		#region Marking and notes
+
+		/// <summary>
+		/// The selected text takes the chosen colour and keeps it on the next start; HIGHLIGHTCLEAR
+		/// removes it. In compare mode the highlighter says it needs one Bible and switches back.
+		/// </summary>
+		[Fact]
+		public void HighlightKeepsTheColourAcrossAStartAndClears()
+		{
+			const string mark = "<span class=\"Highlight3\" style=\"background-color:#FFC0CB\">He maketh me to lie</span>";
+			using (new KeptFile(Path.Combine(Config.UserDataPath, "Highlights.xml")))
+			{
+				using (MainWindow m = new MainWindow(18, 22))
+				{
+					HtmlView view = View(m.Field<HTMLTab>("thMain"));
+					view.Select(view.PlainText.IndexOf("He maketh me to lie"), "He maketh me to lie".Length);
+					m.Command("cbMainForm_CommandClick", "HIGHLIGHT3COLOR");
+					m.Command("cbMainForm_CommandClick", "HIGHLIGHT");
+					Assert.Contains(mark, m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+				}
+				BibleCollection.Reload();
+				using (MainWindow m = new MainWindow(18, 22))
+				{
+					Assert.Contains(mark, m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+					m.Command("cbMainForm_CommandClick", "HIGHLIGHTCLEAR");
+					Assert.DoesNotContain("Highlight3", m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+
+					m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
+					Assert.Equal(new[] { "The Highlighter Tool can only be used with a single Bible in 1 row per verse mode.\n\nClick OK to switch to that mode." },
+						DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "HIGHLIGHONCONTEXTMENU"); }));
+					Assert.False(Preferences.Instance.BibleCompareModeON);
+				}
+				BibleCollection.Reload();
+			}
+		}
+
+		/// <summary>
+		/// VIEW_NOTES opens the note of the chapter on show; what is written and formatted there is
+		/// saved on close and shown in the chapter, and COM_NOTES opens it again.
+		/// </summary>
+		[Fact]
+		public void NotesAreWrittenSavedAndShownForTheChapter()
+		{
+			using (new KeptFile(Path.Combine(Config.UserDataPath, "Notes.xml")))
+			using (MainWindow m = new MainWindow(42, 2))
+			{
+				m.Command("cbMainForm_CommandClick", "VIEW_NOTES");
+				WinUI.Notes.frmNotes notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
+				Assert.Equal("My Notes: John 3", notes.Text);
+				XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml");
+				editor.Text = "Born again";
+				editor.Select(0, 4);
+				Call(notes, "Button_CommandClick", notes, CommandArgs("BOLD"));
+				notes.Close();
+				Assert.Contains("<b>Born</b> again", m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+
+				m.Command("cbCom_CommandClick", "COM_NOTES");
+				notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
+				Assert.Equal("<p><b>Born</b> again</p>", Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml").BodyXml);
+				Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml").BodyXml = "";
+				notes.Close();
+			}
+			BibleCollection.ClearCashe();
+		}
+
+		#endregion
+
+		#region Search
+
+		/// <summary>
+		/// Enter in the search bar searches and keeps the query in the history tabs; an empty bar
+		/// gives the code's message; SEARCH_CLEAR empties the history.
+		/// </summary>
+		[Fact]
+		public void SimpleSearchByEnterEmptyAndClear()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				HTMLTab search = m.Field<HTMLTab>("thSearch");
+				UIComboBox bar = m.Field<UIComboBox>("cboSearchControl");
+				bar.Text = "  ";
+				Assert.Equal(new[] { "Please enter a phrase or word to search for." }, DismissingMessageBoxes(delegate { m.Command("cbSearch_CommandClick", "SEARCH_SIMPLE"); }));
+				bar.Text = "Nicodemus";
+				m.Call("cboSearchControl_KeyUp", bar, new KeyEventArgs(Keys.Enter));
+				Assert.Equal("Nicodemus", Preferences.Instance.MySearchHistory[0].Query);
+				Assert.Equal("Nicodem...", search.HTMLCurrentTabPage.Text);
+				Assert.Contains("John 3:1", search.HTMLCurrentPlainText);
+				m.Command("cbSearch_CommandClick", "SEARCH_CLEAR");
+				Assert.Empty(Preferences.Instance.MySearchHistory);
+				Assert.Equal(0, search.TabPages.Count);
+			}
+		}
+
+		/// <summary>
+		/// The Search Center: a Bible search by exact phrase in the chosen books (TOOLS_SEARCH), the
+		/// bar's text taken over (SEARCH_POWER), a commentary search (COM_SEARCH), a reference topic
+		/// opened in the reference pane (REF_SEARCH) and a Strong's search (REF_STRONGSEARCH).
+		/// </summary>
+		[Fact]
+		public void SearchCenterSearchesBiblesCommentariesReferencesAndStrongs()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				m.Command("cbMainForm_CommandClick", "TOOLS_SEARCH");
+				WinUI.Search.frmSearch form = Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
+				Application.DoEvents();
+				Find<ComboBox>(form, "cboSearchBibleType").SelectedIndex = 2;
+				Find<ComboBox>(form, "cboGroups").SelectedIndex = 4;
+				Find<ComboBox>(form, "cboSearchBibleText").Text = "In the beginning";
+				Find<Button>(form, "btnSearchBible").PerformClick();
+				form.Close();
+				string html = Preferences.Instance.MySearchHistory[0].Html;
+				Assert.Contains("John 1:1", html);
+				Assert.DoesNotContain("Genesis", html);
+				Assert.Equal(html, m.Field<HTMLTab>("thSearch").HTMLCurrentHTMLText);
+
+				m.Field<UIComboBox>("cboSearchControl").Text = "Nicodemus";
+				m.Command("cbSearch_CommandClick", "SEARCH_POWER");
+				form = Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
+				Assert.Equal("Nicodemus", Find<ComboBox>(form, "cboSearchBibleText").Text);
+				form.Close();
+
+				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbCom_CommandClick", "COM_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				{
+					Find<ComboBox>(f, "cboSearchCommentaryText").Text = "dove";
+					Find<Button>(f, "btnSearchCommentary").PerformClick();
+				});
+				Assert.Contains("autotabcom|SCN||39|2|12", m.Field<HTMLTab>("thSearch").HTMLCurrentHTMLText);
+
+				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				{
+					ComboBox topic = Find<ComboBox>(f, "cboSearchReference");
+					topic.Text = "jordan";
+					Call(f, "cboSearchReference_KeyUp", topic, new KeyEventArgs(Keys.N));
+					ListBox finds = Find<ListBox>(f, "lstReferenceFinds");
+					finds.Focus();
+					finds.SelectedIndex = -1;
+					finds.SelectedIndex = 0;
+				});
+				Assert.Equal(ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"), m.Field<HTMLTab>("thRef").HTMLCurrentHTMLText);
+
+				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_STRONGSEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				{
+					Find<RadioButton>(f, "rbGreek").Checked = true;
+					Find<TextBox>(f, "txtSearchStrongs").Text = "love";
+					Call(f, "txtSearchStrongs_KeyUp", f, new KeyEventArgs(Keys.E));
+					Assert.Contains("G26", ((HtmlView)Find<Control>(f, "gpStrongsResults").Controls[0].Controls[0]).PlainText);
+				});
+			}
+		}
+
+		/// <summary>
+		/// A date picked in the daily-reading calendar shows that reading in the SME commentary and
+		/// the Bible at its chapter; a date without a reading gives the code's message.
+		/// </summary>
+		[Fact]
+		public void DailyReadingShowsTheDaysChapterOrSaysThereIsNone()
+		{
+			using (MainWindow m = new MainWindow(0, 0))
+			{
+				MonthCalendar calendar = m.Field<MonthCalendar>("monthCalendar");
+				m.Command("cbMainForm_CommandClick", "DAILYREADING_CALENDAR");
+				Assert.True(calendar.Visible);
+				DateTime day = new DateTime(2024, 1, 2);
+				m.Call("monthCalendar_DateSelected", calendar, new DateRangeEventArgs(day, day));
+				Assert.False(calendar.Visible);
+				HTMLTab commentary = m.Field<HTMLTab>("thCom");
+				Assert.Equal("SME", commentary.HTMLCurrentTabPage.Text);
+				Assert.Contains("The shepherd&#39;s care", commentary.HTMLCurrentHTMLText);
+				Assert.Equal(Chapter(0, 18, 22), m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+
+				day = new DateTime(2024, 6, 1);
+				Assert.Equal(new[] { "Morning and Evening reading not found for this date" },
+					DismissingMessageBoxes(delegate { m.Call("monthCalendar_DateSelected", calendar, new DateRangeEventArgs(day, day)); }));
+				Assert.StartsWith("Psalms 23 ", m.Form.Text);
 			}
 		}
 

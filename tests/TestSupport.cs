@@ -130,6 +130,34 @@ namespace Tests
 			return texts;
 		}
 
+		/// <summary>
+		/// Runs open (which shows a T, e.g. modally); once a T is visible the timer runs act on it
+		/// and closes it. Message boxes are closed too; an exception of act is thrown after open returns.
+		/// </summary>
+		public static List<string> WithDialog<T>(Action open, Action<T> act) where T : Form
+		{
+			Exception failed = null;
+			bool done = false;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (done || form == null) return;
+				done = true;
+				try { act(form); }
+				catch (Exception ex) { failed = ex; }
+				form.Close();
+			};
+			timer.Start();
+			List<string> texts;
+			try { texts = DismissingMessageBoxes(open); }
+			finally { timer.Stop(); timer.Dispose(); }
+			if (failed != null) throw new Exception("In the dialog: " + failed.Message, failed);
+			Assert.True(done, typeof(T).Name + " did not open");
+			return texts;
+		}
+
 		#endregion
 	}
 

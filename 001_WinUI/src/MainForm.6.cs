@@ -25,6 +25,7 @@ namespace WinUI {
             // and the message loop reach Application_ThreadException instead of the default
             // dialog.
             Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+            Core.Common.HelpKeyFilter.Install();
 
             var p = Preferences.Instance;
             if (!Core.Common.GeneralTools.HasJET40()) 

@@ -11,13 +11,14 @@ namespace Core.Common
 		BiblePro,
 		Bible,
 		Free,
-		Pro,
 		Word,
 		Store,
 		OnlineStandAlone,
 		BibleWorld,
 		BibleWorkbench,
-		FreeForDVD
+		FreeForDVD,
+		/// <summary>The web and CD menu items read the BiblePro edition under this name.</summary>
+		Pro = BiblePro
 	}
 
 	#endregion
