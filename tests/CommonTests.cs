@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
 using Core.Common;
 using WinUI;
 using WinUI.Options;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -23,146 +19,6 @@ namespace Tests
 	/// </summary>
 	public class CommonTests
 	{
-		#region Helpers
-
-		private static string ConfigPath
-		{
-			get { return Path.Combine(Config.ApplicationPath, "WinUI.exe.config"); }
-		}
-
-		/// <summary>
-		/// What a new start does: the preferences and "done once" keys are read from disk again.
-		/// </summary>
-		private static void Restart()
-		{
-			Preferences.Reload();
-			GeneralTools.ReloadDoneOnce();
-		}
-
-		/// <summary>
-		/// Sets an appSettings value of WinUI.exe.config next to the tests.
-		/// </summary>
-		private static void SetSetting(string key, string value)
-		{
-			XmlDocument doc = new XmlDocument();
-			doc.Load(ConfigPath);
-			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
-			doc.Save(ConfigPath);
-		}
-
-		/// <summary>
-		/// Keeps the preferences file and WinUI.exe.config, and puts them and the singleton back.
-		/// </summary>
-		private sealed class KeptState : IDisposable
-		{
-			private readonly string prefsPath = Path.Combine(Config.UserDataPath, "Preferences.xml");
-			private readonly string prefs;
-			private readonly string config = File.ReadAllText(ConfigPath);
-
-			public KeptState()
-			{
-				Preferences.Instance.SaveChanges();
-				prefs = File.ReadAllText(prefsPath);
-			}
-
-			public void Dispose()
-			{
-				File.WriteAllText(prefsPath, prefs);
-				File.WriteAllText(ConfigPath, config);
-				Restart();
-			}
-		}
-
-		/// <summary>
-		/// The stand-in customer service (stubs/CustomerService) on a free loopback port, with
-		/// RecordCustomerUrl pointing at it.
-		/// </summary>
-		private sealed class StandInService : IDisposable
-		{
-			public readonly string Log = Path.GetTempFileName();
-			private readonly Process process = new Process();
-			private readonly StringBuilder output = new StringBuilder();
-
-			public StandInService()
-			{
-				TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-				free.Start();
-				int port = ((IPEndPoint)free.LocalEndpoint).Port;
-				free.Stop();
-				string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CustomerService.exe");
-				if (!File.Exists(exe))
-					exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "CustomerService", "bin", "Debug", "CustomerService.exe"));
-				process.StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, Log));
-				process.StartInfo.UseShellExecute = false;
-				process.StartInfo.RedirectStandardOutput = true;
-				process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-				process.Start();
-				process.BeginOutputReadLine();
-				Assert.True(WaitFor("Listening"), "the stand-in service did not start");
-				SetSetting("RecordCustomerUrl", string.Format("http://127.0.0.1:{0}/RecordCustomer.asmx", port));
-			}
-
-			/// <summary>
-			/// Waits up to 20 s for a line of the service's output.
-			/// </summary>
-			public bool WaitFor(string text)
-			{
-				for (int i = 0; i < 200; i++)
-				{
-					lock (output)
-						if (output.ToString().Contains(text))
-							return true;
-					Thread.Sleep(100);
-				}
-				return false;
-			}
-
-			public void Dispose()
-			{
-				if (!process.HasExited)
-				{
-					process.Kill();
-					process.WaitForExit();
-				}
-			}
-		}
-
-		/// <summary>
-		/// Runs the action while a timer closes every message box that opens, and returns their texts.
-		/// </summary>
-		private static List<string> DismissingMessageBoxes(Action action)
-		{
-			List<string> texts = new List<string>();
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				List<Form> open = new List<Form>();
-				foreach (Form f in Application.OpenForms)
-					open.Add(f);
-				foreach (Form f in open)
-				{
-					if (f.GetType().Name == "MessageBoxForm")
-					{
-						FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-						texts.Add(text == null ? f.Text : (string)text.GetValue(f));
-						f.Close();
-					}
-				}
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			return texts;
-		}
-
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		#endregion
-
 		#region Preferences
 
 		/// <summary>

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Core.Common;
 using Core.Objects;
-using Janus.Windows.UI.CommandBars;
 using WinUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -19,87 +17,6 @@ namespace Tests
 	/// </summary>
 	public class FormsTests
 	{
-		#region Helpers
-
-		private static string AppFile(params string[] parts)
-		{
-			string path = Config.ApplicationPath;
-			foreach (string part in parts) path = Path.Combine(path, part);
-			return path;
-		}
-
-		private static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		private static void Call(object target, string method, params object[] args)
-		{
-			target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-		}
-
-		/// <summary>A Janus command click as the toolbars raise it.</summary>
-		private static CommandEventArgs Command(string key)
-		{
-			ConstructorInfo ctor = typeof(CommandEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(UICommand) }, null);
-			return (CommandEventArgs)ctor.Invoke(new object[] { new UICommand(key) });
-		}
-
-		/// <summary>Runs the action while a timer closes every message box, and returns their texts.</summary>
-		private static List<string> DismissingMessageBoxes(Action action)
-		{
-			List<string> texts = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				List<Form> open = new List<Form>();
-				foreach (Form f in Application.OpenForms) open.Add(f);
-				foreach (Form f in open)
-				{
-					if (f.GetType().Name != "MessageBoxForm") continue;
-					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					texts.Add(text == null ? f.Text : (string)text.GetValue(f));
-					f.Close();
-				}
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			return texts;
-		}
-
-		/// <summary>Keeps a file's content (or its absence) and puts it back on Dispose.</summary>
-		private sealed class KeptFile : IDisposable
-		{
-			private readonly string path;
-			private readonly byte[] content;
-
-			public KeptFile(string path)
-			{
-				this.path = path;
-				content = File.Exists(path) ? File.ReadAllBytes(path) : null;
-			}
-
-			public void Dispose()
-			{
-				if (content != null) File.WriteAllBytes(path, content);
-				else File.Delete(path);
-			}
-		}
-
-		/// <summary>Sets the CDDrives setting of WinUI.exe.config beside the tests.</summary>
-		private static void SetCDDrives(string value)
-		{
-			string configPath = AppFile("WinUI.exe.config");
-			XmlDocument doc = new XmlDocument();
-			doc.Load(configPath);
-			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='CDDrives']")).SetAttribute("value", value);
-			doc.Save(configPath);
-		}
-
-		#endregion
-
 		#region Copy Verses
 
 		/// <summary>
@@ -240,7 +157,7 @@ namespace Tests
 						new object[] { 36, 0, "BULLET" }, new object[] { 37, 0, "INDENT" } })
 					{
 						editor.Select((int)step[0], (int)step[1]);
-						Call(form, "Button_CommandClick", form, Command((string)step[2]));
+						Call(form, "Button_CommandClick", form, CommandArgs((string)step[2]));
 					}
 					Assert.Equal(expected, editor.BodyXml);
 					form.Close();
@@ -283,7 +200,7 @@ namespace Tests
 				File.WriteAllText(Path.Combine(Folder, "references", "Dict.bix"), "<reference/>");
 				File.WriteAllText(Path.Combine(Folder, "maps", "FormsTests new map.png"), "new");
 				File.WriteAllText(Path.Combine(Folder, "maps", "Sample Map (placeholder).png"), "CD copy");
-				SetCDDrives(Folder);
+				SetSetting("CDDrives", Folder);
 			}
 
 			public void Dispose()
@@ -341,7 +258,7 @@ namespace Tests
 				try
 				{
 					MainForm.ss.Close(null);
-					List<string> messages = DismissingMessageBoxes(delegate { Call(main, "cbMainForm_CommandClick", main, Command("ADDBOOKS_MAPS")); });
+					List<string> messages = DismissingMessageBoxes(delegate { Call(main, "cbMainForm_CommandClick", main, CommandArgs("ADDBOOKS_MAPS")); });
 					Assert.Equal(new[] { "Please insert your Bible CD.", "Complete" }, messages);
 				}
 				finally

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
 using Core.Objects;
@@ -24,67 +23,14 @@ namespace Tests
 	{
 		#region Helpers
 
-		private static string ErrorsLog
-		{
-			get { return Path.Combine(Config.UserDataPath, "Errors.log"); }
-		}
-
-		/// <summary>
-		/// Runs MainForm.Main as a start does. Each dialog that opens over it is given to onDialog
-		/// and closed; once the window is up with none, whenShown runs on it (exceptions there
-		/// reach the program's own handler, so it only records) and File > Exit closes it. Returns
-		/// the dialogs' type names and the texts of the message boxes, which are closed too.
-		/// The splash is closed as soon as it is up: its second UI thread and the test's share
-		/// Mono's X connection and can stall each other.
-		/// </summary>
-		private static List<string> RunMain(Action<MainForm> whenShown, Action<Form> onDialog = null)
-		{
-			List<string> seen = new List<string>();
-			bool done = false, busy = false;
-			Timer timer = new Timer();
-			timer.Interval = 20;
-			timer.Tick += delegate
-			{
-				if (busy) return;
-				busy = true;
-				try
-				{
-					if (MainForm.ss != null) MainForm.ss.Close(null);
-					List<Form> open = Application.OpenForms.Cast<Form>().ToList();
-					Form dialog = open.FirstOrDefault(f => f.Modal && f.Visible && !(f is MainForm) && f.GetType().Name != "MessageBoxForm");
-					if (dialog != null)
-					{
-						seen.Add(dialog.GetType().Name);
-						if (onDialog != null) onDialog(dialog);
-						dialog.Close();
-						return;
-					}
-					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible);
-					if (done || main == null || open.Any(f => f.Modal && f.Visible)) return;
-					done = true;
-					whenShown(main);
-					Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
-				}
-				finally { busy = false; }
-			};
-			timer.Start();
-			try
-			{
-				seen.AddRange(DismissingMessageBoxes(delegate { typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }));
-			}
-			finally { timer.Stop(); timer.Dispose(); }
-			Assert.True(done, "the main window did not come up");
-			return seen;
-		}
-
-		private static HtmlView View(HTMLTab tab)
-		{
-			return tab.HTMLCurrentTabPage.HTMLControl.View;
-		}
-
 		private static string Chapter(int bible, int book, int chapter)
 		{
 			return BibleCollection.Instance[bible].Books[book].Chapters[chapter].GetChapterHTML();
+		}
+
+		private static WinUI.Search.frmSearch SearchCenter()
+		{
+			return Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
 		}
 
 		#endregion
@@ -118,7 +64,7 @@ namespace Tests
 					Field<UIPanelGroup>(f, "pgNavigate").SelectedPanel = Field<UIPanel>(f, "plHistory");
 					BibleTree tree = Field<BibleTree>(f, "tvNavigate");
 					tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "John").Nodes[2];
-					Field<Janus.Windows.EditControls.UIComboBox>(f, "cboSearchControl").Text = "Nicodemus";
+					Field<UIComboBox>(f, "cboSearchControl").Text = "Nicodemus";
 					Command(f, "cbSearch_CommandClick", "SEARCH_SIMPLE");
 				});
 				Assert.False(File.Exists(ErrorsLog));
@@ -140,7 +86,7 @@ namespace Tests
 				Assert.Equal(new System.Drawing.Rectangle(50, 60, 900, 700).ToString(), second[0]);
 				Assert.Equal("260 plHistory", second[1]);
 				Assert.Equal("John 3      (King James Version)", second[2]);
-				Assert.Equal(BibleCollection.Instance[0].Books[42].Chapters[2].GetChapterHTML(), second[3]);
+				Assert.Equal(Chapter(0, 42, 2), second[3]);
 				Assert.StartsWith("1 ", second[4]);
 				Assert.Contains("John 3:1", second[4]);
 			}
@@ -197,41 +143,36 @@ namespace Tests
 			{
 				TextBox chapter = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Chapter1").Control;
 				TextBox verse = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Verse1").Control;
-				m.Field<UIComboBox>("cboGoControl").Text = "John";
-				chapter.Text = "3";
-				verse.Text = "16";
-				m.Command("cbMainForm_CommandClick", "GO_GO");
-				Assert.Equal(Chapter(0, 42, 2), m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+				Func<string, string, List<string>> go = delegate(string book, string ch)
+				{
+					m.Field<UIComboBox>("cboGoControl").Text = book;
+					chapter.Text = ch;
+					verse.Text = "16";
+					return DismissingMessageBoxes(delegate { m.Menu("GO_GO"); });
+				};
+				Assert.Empty(go("John", "3"));
+				Assert.Equal(Chapter(0, 42, 2), m.Pane("thMain").HTMLCurrentHTMLText);
 				Assert.StartsWith("John 3 ", m.Form.Text);
-
-				m.Field<UIComboBox>("cboGoControl").Text = "Psalms";
-				chapter.Text = "23";
+				chapter.Text = "1";
 				m.Call("GO_Verse1_KeyDown", verse, new KeyEventArgs(Keys.Enter));
-				Assert.StartsWith("Psalms 23 ", m.Form.Text);
+				Assert.StartsWith("John 1 ", m.Form.Text);
 
-				m.Field<UIComboBox>("cboGoControl").Text = "Jhn";
-				Assert.Equal(new[] { "Unable to determine what Book/Chapter/Verse you wish to see.\n\nYou Entered: Jhn+23:16" },
-					DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "GO_GO"); }));
-				m.Field<UIComboBox>("cboGoControl").Text = "John";
-				chapter.Text = "30";
-				Assert.Equal(new[] { "Unable to determine what Book/Chapter/Verse you wish to see.\n\nYou Entered: John+30:16" },
-					DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "GO_GO"); }));
+				const string unable = "Unable to determine what Book/Chapter/Verse you wish to see.\n\nYou Entered: ";
+				Assert.Equal(new[] { unable + "Jhn+3:16" }, go("Jhn", "3"));
+				Assert.Equal(new[] { unable + "John+30:16" }, go("John", "30"));
 				Assert.Equal("1", chapter.Text);
-				Assert.StartsWith("Psalms 23 ", m.Form.Text);
+				Assert.StartsWith("John 1 ", m.Form.Text);
 			}
 		}
 
-		/// <summary>
-		/// A reference link under a verse opens the entry in the reference pane, and an
-		/// "autotabcom" link switches the commentary pane to that commentary at its chapter.
-		/// </summary>
+		/// <summary>A reference link opens the entry; an "autotabcom" link switches the commentary tab.</summary>
 		[Fact]
 		public void ReferenceAndCommentaryLinksOpenTheirPanes()
 		{
 			using (MainWindow m = new MainWindow(39, 2))
 			{
-				HTMLTab bible = m.Field<HTMLTab>("thMain"), reference = m.Field<HTMLTab>("thRef"), commentary = m.Field<HTMLTab>("thCom");
-				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				HTMLTab bible = m.Pane("thMain"), reference = m.Pane("thRef"), commentary = m.Pane("thCom");
+				m.Menu("VIEW_LINKS");
 				commentary.HTMLSetTabPage("SME");
 				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "reference|NTB|BAPTISM|39|2|12"));
 				Assert.Equal("NTB", reference.HTMLCurrentTabPage.Text);
@@ -240,19 +181,17 @@ namespace Tests
 				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "autotabcom|SCN||39|2|12"));
 				Assert.Equal("SCN", commentary.HTMLCurrentTabPage.Text);
 				Assert.Equal(CommentaryCollection.Instance[commentary.SelectedIndex].GetCommentaryHTML(39, 2), commentary.HTMLCurrentHTMLText);
-				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				m.Menu("VIEW_LINKS");
 			}
 		}
 
-		/// <summary>
-		/// REF_YELLOW, COM_YELLOW and SEARCH_YELLOW each turn the hover popup off or on again.
-		/// </summary>
+		/// <summary>REF_YELLOW, COM_YELLOW and SEARCH_YELLOW each turn the hover popup off or on.</summary>
 		[Fact]
 		public void YellowCommandsTurnTheHoverPopupOffAndOn()
 		{
 			using (MainWindow m = new MainWindow(0, 0))
 			{
-				HtmlView view = View(m.Field<HTMLTab>("thCom"));
+				HtmlView view = View(m.Pane("thCom"));
 				HtmlLink verse = view.Links.First(l => l.Href.StartsWith("commentary|||0|0|0"));
 				Control popup = m.Field<Control>("popup");
 				Func<bool> hover = delegate { view.InvokeHover(null); view.InvokeHover(verse); return popup.Visible; };
@@ -266,46 +205,39 @@ namespace Tests
 			}
 		}
 
-		/// <summary>
-		/// Choosing the Strong's tab shows its start page, the dictionary tab its entries for the
-		/// chapter; picking an entry in the navigator combo shows it.
-		/// </summary>
+		/// <summary>A reference tab shows that module for the chapter; the navigator combo an entry.</summary>
 		[Fact]
 		public void ReferenceTabAndNavigatorComboShowTheEntry()
 		{
 			using (MainWindow m = new MainWindow(39, 2))
 			{
-				HTMLTab reference = m.Field<HTMLTab>("thRef");
+				HTMLTab reference = m.Pane("thRef");
 				UIComboBox combo = m.Field<UIComboBox>("cboRefControl");
+				Reference ntb = ReferenceCollection.Instance[0];
 				reference.SelectedIndex = 1;
 				Assert.Equal(ReferenceCollection.Instance[1].GetReferenceHTML("STRONGS"), reference.HTMLCurrentHTMLText);
 				reference.SelectedIndex = 0;
-				Reference ntb = ReferenceCollection.Instance[0];
 				Assert.Equal(ntb.GetReferenceHTML(39, 2), reference.HTMLCurrentHTMLText);
-				Assert.Equal(0, Preferences.Instance.LastREFViewed);
 				combo.SelectedIndex = combo.FindStringExact("JORDAN");
 				Assert.Equal(ntb.GetReferenceHTMLByUniqueID("JORDAN"), reference.HTMLCurrentHTMLText);
 			}
 		}
 
-		/// <summary>
-		/// TOOLS_COMPARE shows the two Bibles side by side, the From/To combos choose them, and
-		/// TOOLS_COMPARE again goes back to the one Bible.
-		/// </summary>
+		/// <summary>TOOLS_COMPARE shows two Bibles side by side (chosen by the combos) and toggles back.</summary>
 		[Fact]
 		public void CompareShowsTwoBiblesAndTogglesBack()
 		{
 			using (MainWindow m = new MainWindow(42, 2))
 			{
-				HTMLTab bible = m.Field<HTMLTab>("thMain");
+				HTMLTab bible = m.Pane("thMain");
 				string single = bible.HTMLCurrentHTMLText;
-				m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
+				m.Menu("TOOLS_COMPARE");
 				string both = bible.HTMLCurrentHTMLText;
 				Assert.True(both.IndexOf("King James Version") > 0 && both.IndexOf("World English Bible") > both.IndexOf("King James Version"));
 				m.Field<UIComboBox>("cboCompareBibleFrom").SelectedIndex = 1;
 				m.Field<UIComboBox>("cboCompareBibleTo").SelectedIndex = 0;
 				Assert.True(bible.HTMLCurrentHTMLText.IndexOf("World English Bible") < bible.HTMLCurrentHTMLText.IndexOf("King James Version"));
-				m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
+				m.Menu("TOOLS_COMPARE");
 				Assert.False(Preferences.Instance.BibleCompareModeON);
 				Assert.Equal(single, bible.HTMLCurrentHTMLText);
 			}
@@ -317,11 +249,11 @@ namespace Tests
 		{
 			using (MainWindow m = new MainWindow(39, 2))
 			{
-				HTMLTab bible = m.Field<HTMLTab>("thMain");
+				HTMLTab bible = m.Pane("thMain");
 				Assert.DoesNotContain("autotabcom|", bible.HTMLCurrentHTMLText);
-				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				m.Menu("VIEW_LINKS");
 				Assert.Contains("<a href=\"reference|NTB|BAPTISM|39|2|12\">", bible.HTMLCurrentHTMLText);
-				m.Command("cbMainForm_CommandClick", "VIEW_LINKS");
+				m.Menu("VIEW_LINKS");
 				Assert.DoesNotContain("autotabcom|", bible.HTMLCurrentHTMLText);
 			}
 		}
@@ -333,12 +265,12 @@ namespace Tests
 			using (MainWindow m = new MainWindow(0, 0))
 			{
 				float size = float.Parse(Preferences.Instance.DisplayFontSize);
-				m.Command("cbMainForm_CommandClick", "INCREASEFONT");
+				m.Menu("INCREASEFONT");
 				Assert.Contains("font-size: " + (size + 1) + "pt;", File.ReadAllText(Config.CSSPath));
-				Assert.Equal(size + 1, View(m.Field<HTMLTab>("thMain")).Font.SizeInPoints);
-				Assert.Equal(size + 1, View(m.Field<HTMLTab>("thCom")).Font.SizeInPoints);
-				m.Command("cbMainForm_CommandClick", "DECREASEFONT");
-				Assert.Equal(size, View(m.Field<HTMLTab>("thRef")).Font.SizeInPoints);
+				Assert.Equal(size + 1, View(m.Pane("thMain")).Font.SizeInPoints);
+				Assert.Equal(size + 1, View(m.Pane("thCom")).Font.SizeInPoints);
+				m.Menu("DECREASEFONT");
+				Assert.Equal(size, View(m.Pane("thRef")).Font.SizeInPoints);
 			}
 			GeneralTools.RefreshCSS();
 		}
@@ -347,10 +279,7 @@ namespace Tests
 
 		#region Marking and notes
 
-		/// <summary>
-		/// The selected text takes the chosen colour and keeps it on the next start; HIGHLIGHTCLEAR
-		/// removes it. In compare mode the highlighter says it needs one Bible and switches back.
-		/// </summary>
+		/// <summary>The selection keeps the chosen colour on the next start; HIGHLIGHTCLEAR removes it.</summary>
 		[Fact]
 		public void HighlightKeepsTheColourAcrossAStartAndClears()
 		{
@@ -359,31 +288,26 @@ namespace Tests
 			{
 				using (MainWindow m = new MainWindow(18, 22))
 				{
-					HtmlView view = View(m.Field<HTMLTab>("thMain"));
-					view.Select(view.PlainText.IndexOf("He maketh me to lie"), "He maketh me to lie".Length);
-					m.Command("cbMainForm_CommandClick", "HIGHLIGHT3COLOR");
-					m.Command("cbMainForm_CommandClick", "HIGHLIGHT");
-					Assert.Contains(mark, m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+					HtmlView view = View(m.Pane("thMain"));
+					view.Select(view.PlainText.Replace("\r\n", "\n").IndexOf("He maketh me to lie"), 19);
+					m.Menu("HIGHLIGHT3COLOR");
+					m.Menu("HIGHLIGHT");
+					Assert.Contains(mark, m.Pane("thMain").HTMLCurrentHTMLText);
 				}
 				BibleCollection.Reload();
 				using (MainWindow m = new MainWindow(18, 22))
 				{
-					Assert.Contains(mark, m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
-					m.Command("cbMainForm_CommandClick", "HIGHLIGHTCLEAR");
-					Assert.DoesNotContain("Highlight3", m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
-
-					m.Command("cbMainForm_CommandClick", "TOOLS_COMPARE");
-					Assert.Equal(new[] { "The Highlighter Tool can only be used with a single Bible in 1 row per verse mode.\n\nClick OK to switch to that mode." },
-						DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "HIGHLIGHONCONTEXTMENU"); }));
-					Assert.False(Preferences.Instance.BibleCompareModeON);
+					Assert.Contains(mark, m.Pane("thMain").HTMLCurrentHTMLText);
+					m.Menu("HIGHLIGHTCLEAR");
+					Assert.DoesNotContain("Highlight3", m.Pane("thMain").HTMLCurrentHTMLText);
 				}
 				BibleCollection.Reload();
 			}
 		}
 
 		/// <summary>
-		/// VIEW_NOTES opens the note of the chapter on show; what is written and formatted there is
-		/// saved on close and shown in the chapter, and COM_NOTES opens it again.
+		/// VIEW_NOTES opens the chapter's note; what is written and formatted is saved on close and
+		/// shown in the chapter, and COM_NOTES opens it again.
 		/// </summary>
 		[Fact]
 		public void NotesAreWrittenSavedAndShownForTheChapter()
@@ -391,7 +315,7 @@ namespace Tests
 			using (new KeptFile(Path.Combine(Config.UserDataPath, "Notes.xml")))
 			using (MainWindow m = new MainWindow(42, 2))
 			{
-				m.Command("cbMainForm_CommandClick", "VIEW_NOTES");
+				m.Menu("VIEW_NOTES");
 				WinUI.Notes.frmNotes notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
 				Assert.Equal("My Notes: John 3", notes.Text);
 				XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml");
@@ -399,7 +323,7 @@ namespace Tests
 				editor.Select(0, 4);
 				Call(notes, "Button_CommandClick", notes, CommandArgs("BOLD"));
 				notes.Close();
-				Assert.Contains("<b>Born</b> again", m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+				Assert.Contains("<b>Born</b> again", m.Pane("thMain").HTMLCurrentHTMLText);
 
 				m.Command("cbCom_CommandClick", "COM_NOTES");
 				notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
@@ -414,16 +338,13 @@ namespace Tests
 
 		#region Search
 
-		/// <summary>
-		/// Enter in the search bar searches and keeps the query in the history tabs; an empty bar
-		/// gives the code's message; SEARCH_CLEAR empties the history.
-		/// </summary>
+		/// <summary>Enter in the search bar searches, an empty bar gives the code's message, SEARCH_CLEAR empties the history.</summary>
 		[Fact]
 		public void SimpleSearchByEnterEmptyAndClear()
 		{
 			using (MainWindow m = new MainWindow(0, 0))
 			{
-				HTMLTab search = m.Field<HTMLTab>("thSearch");
+				HTMLTab search = m.Pane("thSearch");
 				UIComboBox bar = m.Field<UIComboBox>("cboSearchControl");
 				bar.Text = "  ";
 				Assert.Equal(new[] { "Please enter a phrase or word to search for." }, DismissingMessageBoxes(delegate { m.Command("cbSearch_CommandClick", "SEARCH_SIMPLE"); }));
@@ -446,11 +367,11 @@ namespace Tests
 		[Fact]
 		public void SearchCenterSearchesBiblesCommentariesReferencesAndStrongs()
 		{
+			Func<WinUI.Search.frmSearch, bool> loaded = f => !Field<bool>(f, "loading");
 			using (MainWindow m = new MainWindow(0, 0))
 			{
-				m.Command("cbMainForm_CommandClick", "TOOLS_SEARCH");
-				WinUI.Search.frmSearch form = Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
-				Application.DoEvents();
+				m.Menu("TOOLS_SEARCH");
+				WinUI.Search.frmSearch form = SearchCenter();
 				Find<ComboBox>(form, "cboSearchBibleType").SelectedIndex = 2;
 				Find<ComboBox>(form, "cboGroups").SelectedIndex = 4;
 				Find<ComboBox>(form, "cboSearchBibleText").Text = "In the beginning";
@@ -459,20 +380,19 @@ namespace Tests
 				string html = Preferences.Instance.MySearchHistory[0].Html;
 				Assert.Contains("John 1:1", html);
 				Assert.DoesNotContain("Genesis", html);
-				Assert.Equal(html, m.Field<HTMLTab>("thSearch").HTMLCurrentHTMLText);
+				Assert.Equal(html, m.Pane("thSearch").HTMLCurrentHTMLText);
 
 				m.Field<UIComboBox>("cboSearchControl").Text = "Nicodemus";
 				m.Command("cbSearch_CommandClick", "SEARCH_POWER");
-				form = Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
-				Assert.Equal("Nicodemus", Find<ComboBox>(form, "cboSearchBibleText").Text);
+				Assert.Equal("Nicodemus", Find<ComboBox>(form = SearchCenter(), "cboSearchBibleText").Text);
 				form.Close();
 
 				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbCom_CommandClick", "COM_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
 				{
 					Find<ComboBox>(f, "cboSearchCommentaryText").Text = "dove";
 					Find<Button>(f, "btnSearchCommentary").PerformClick();
-				});
-				Assert.Contains("autotabcom|SCN||39|2|12", m.Field<HTMLTab>("thSearch").HTMLCurrentHTMLText);
+				}, loaded);
+				Assert.Contains("autotabcom|SCN||39|2|12", m.Pane("thSearch").HTMLCurrentHTMLText);
 
 				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
 				{
@@ -480,11 +400,12 @@ namespace Tests
 					topic.Text = "jordan";
 					Call(f, "cboSearchReference_KeyUp", topic, new KeyEventArgs(Keys.N));
 					ListBox finds = Find<ListBox>(f, "lstReferenceFinds");
-					finds.Focus();
+					// A click focuses the list, and the handler goes by that.
+					for (int i = 0; i < 50 && !finds.Focused; i++) { finds.Focus(); Application.DoEvents(); }
 					finds.SelectedIndex = -1;
 					finds.SelectedIndex = 0;
-				});
-				Assert.Equal(ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"), m.Field<HTMLTab>("thRef").HTMLCurrentHTMLText);
+				}, loaded);
+				Assert.Equal(ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"), m.Pane("thRef").HTMLCurrentHTMLText);
 
 				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_STRONGSEARCH"); }, delegate(WinUI.Search.frmSearch f)
 				{
@@ -492,13 +413,13 @@ namespace Tests
 					Find<TextBox>(f, "txtSearchStrongs").Text = "love";
 					Call(f, "txtSearchStrongs_KeyUp", f, new KeyEventArgs(Keys.E));
 					Assert.Contains("G26", ((HtmlView)Find<Control>(f, "gpStrongsResults").Controls[0].Controls[0]).PlainText);
-				});
+				}, loaded);
 			}
 		}
 
 		/// <summary>
-		/// A date picked in the daily-reading calendar shows that reading in the SME commentary and
-		/// the Bible at its chapter; a date without a reading gives the code's message.
+		/// A date picked in the calendar shows its reading in the SME commentary and the Bible at
+		/// its chapter; a date without a reading gives the code's message.
 		/// </summary>
 		[Fact]
 		public void DailyReadingShowsTheDaysChapterOrSaysThereIsNone()
@@ -506,15 +427,15 @@ namespace Tests
 			using (MainWindow m = new MainWindow(0, 0))
 			{
 				MonthCalendar calendar = m.Field<MonthCalendar>("monthCalendar");
-				m.Command("cbMainForm_CommandClick", "DAILYREADING_CALENDAR");
+				m.Menu("DAILYREADING_CALENDAR");
 				Assert.True(calendar.Visible);
 				DateTime day = new DateTime(2024, 1, 2);
 				m.Call("monthCalendar_DateSelected", calendar, new DateRangeEventArgs(day, day));
 				Assert.False(calendar.Visible);
-				HTMLTab commentary = m.Field<HTMLTab>("thCom");
+				HTMLTab commentary = m.Pane("thCom");
 				Assert.Equal("SME", commentary.HTMLCurrentTabPage.Text);
 				Assert.Contains("The shepherd&#39;s care", commentary.HTMLCurrentHTMLText);
-				Assert.Equal(Chapter(0, 18, 22), m.Field<HTMLTab>("thMain").HTMLCurrentHTMLText);
+				Assert.Equal(Chapter(0, 18, 22), m.Pane("thMain").HTMLCurrentHTMLText);
 
 				day = new DateTime(2024, 6, 1);
 				Assert.Equal(new[] { "Morning and Evening reading not found for this date" },

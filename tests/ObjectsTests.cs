@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
 using Core.Objects;
@@ -9,6 +8,7 @@ using WinUI.CopyVerses;
 using WinUI.Search;
 using WinUI.Stories;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -50,16 +50,6 @@ namespace Tests
 				p.ChapterDisplayType = display; p.RefLinkDisplayType = linkPlace;
 				BibleCollection.ClearCashe();
 			}
-		}
-
-		private static T Field<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		private static void Call(object o, string name, params object[] args)
-		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -14,36 +15,6 @@ namespace Tests
 	public class ResourcesTests
 	{
 		#region Helpers
-
-		/// <summary>
-		/// Runs the action while a timer closes every message box that opens, and returns their texts.
-		/// </summary>
-		private static List<string> DismissingMessageBoxes(Action action)
-		{
-			List<string> texts = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
-			{
-				List<Form> open = new List<Form>();
-				foreach (Form f in Application.OpenForms)
-					open.Add(f);
-				foreach (Form f in open)
-				{
-					if (f.GetType().FullName.IndexOf("MessageBox") >= 0)
-					{
-						foreach (Control c in f.Controls)
-							texts.Add(c.Text);
-						texts.Add(f.Text);
-						f.Close();
-					}
-				}
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			return texts;
-		}
 
 		/// <summary>
 		/// Every image list the form holds, with its name: all of them are filled from the resources.

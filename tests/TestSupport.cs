@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using System.Xml;
 using Core.Common;
 using Core.Objects;
+using Core.UserControls;
+using HtmlEngine;
 using Janus.Windows.UI.CommandBars;
 using WinUI;
 using Xunit;
@@ -131,10 +133,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Runs open (which shows a T, e.g. modally); once a T is visible the timer runs act on it
-		/// and closes it. Message boxes are closed too; an exception of act is thrown after open returns.
+		/// Runs open (which shows a T, e.g. modally); once a T is visible (and ready, when given:
+		/// a form's Load may pump messages before it has finished) the timer runs act on it and
+		/// closes it. Message boxes are closed too; an exception of act is thrown after open returns.
 		/// </summary>
-		public static List<string> WithDialog<T>(Action open, Action<T> act) where T : Form
+		public static List<string> WithDialog<T>(Action open, Action<T> act, Func<T, bool> ready = null) where T : Form
 		{
 			Exception failed = null;
 			bool done = false;
@@ -142,7 +145,7 @@ namespace Tests
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
 				if (done || form == null) return;
 				done = true;
 				try { act(form); }
@@ -156,6 +159,77 @@ namespace Tests
 			if (failed != null) throw new Exception("In the dialog: " + failed.Message, failed);
 			Assert.True(done, typeof(T).Name + " did not open");
 			return texts;
+		}
+
+		#endregion
+
+		#region Main window
+
+		/// <summary>The user's error log (ExceptionPublisher).</summary>
+		public static string ErrorsLog
+		{
+			get { return Path.Combine(Config.UserDataPath, "Errors.log"); }
+		}
+
+		/// <summary>
+		/// Runs MainForm.Main as a start does. Each dialog that opens over it is given to onDialog
+		/// and closed; once the window is up with none, whenShown runs on it (exceptions there
+		/// reach the program's own handler, so it only records) and File > Exit closes it. Returns
+		/// the dialogs' type names and the texts of the message boxes, which are closed too.
+		/// The splash is closed as soon as it is up: its second UI thread and the test's share
+		/// Mono's X connection and can stall each other.
+		/// </summary>
+		public static List<string> RunMain(Action<MainForm> whenShown, Action<Form> onDialog = null)
+		{
+			List<string> seen = new List<string>();
+			bool done = false, busy = false;
+			// Forms left open by earlier tests are not this start's.
+			HashSet<Form> earlier = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", string.Join(",", earlier.Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Modal ? "m" : ""))) + "\n");
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 20;
+			timer.Tick += delegate
+			{
+				if (busy) return;
+				busy = true;
+				try
+				{
+					if (MainForm.ss != null) MainForm.ss.Close(null);
+					List<Form> open = Application.OpenForms.Cast<Form>().Where(f => !earlier.Contains(f)).ToList();
+					Form dialog = open.FirstOrDefault(f => f.Modal && f.Visible && !(f is MainForm) && f.GetType().Name != "MessageBoxForm");
+					if (dialog != null)
+					{
+						seen.Add(dialog.GetType().Name);
+						if (onDialog != null) onDialog(dialog);
+						dialog.Close();
+						return;
+					}
+					// The arrow cursor is set by the finally of MainForm_Load, so Load has ended.
+					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.Cursor == Cursors.Arrow);
+					if (DateTime.Now.Second % 5 == 0 && DateTime.Now.Millisecond < 25) System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", string.Format("tick done={0} main={1} forms={2}\n", done, main != null, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Modal ? "m" : "") + (f.Cursor == Cursors.Arrow ? "A" : "") + (earlier.Contains(f) ? "E" : "")))));
+					if (done || main == null || open.Any(f => f.Modal && f.Visible)) return;
+					done = true;
+					whenShown(main);
+					System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", "exit\n");
+					Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
+					System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", "exited " + main.IsDisposed + "\n");
+				}
+				finally { busy = false; }
+			};
+			timer.Start();
+			try
+			{
+				seen.AddRange(DismissingMessageBoxes(delegate { typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }));
+			}
+			finally { timer.Stop(); timer.Dispose(); }
+			Assert.True(done, "the main window did not come up");
+			return seen;
+		}
+
+		/// <summary>The page view of a pane's current tab.</summary>
+		public static HtmlView View(HTMLTab tab)
+		{
+			return tab.HTMLCurrentTabPage.HTMLControl.View;
 		}
 
 		#endregion
@@ -205,6 +279,18 @@ namespace Tests
 		public void Command(string handler, string key)
 		{
 			TestSupport.Command(Form, handler, key);
+		}
+
+		/// <summary>Clicks a command of the main menu and toolbar (cbMainForm_CommandClick).</summary>
+		public void Menu(string key)
+		{
+			TestSupport.Command(Form, "cbMainForm_CommandClick", key);
+		}
+
+		/// <summary>A pane of MainForm: thMain, thCom, thRef or thSearch.</summary>
+		public HTMLTab Pane(string name)
+		{
+			return Field<HTMLTab>(name);
 		}
 
 		public void Dispose()

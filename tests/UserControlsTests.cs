@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Core.Common;
 using Core.Objects;
 using Core.Search;
 using Core.UserControls;
 using HtmlEngine;
-using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Dock;
 using WinUI;
 using Xunit;
+using static Tests.TestSupport;
 
 namespace Tests
 {
@@ -23,61 +21,6 @@ namespace Tests
 	public class UserControlsTests
 	{
 		#region Helpers
-
-		/// <summary>The main window, shown at a chosen chapter, with the preferences put back on Dispose.</summary>
-		private sealed class Main : IDisposable
-		{
-			private readonly string prefsPath = Path.Combine(Config.UserDataPath, "Preferences.xml");
-			private readonly string prefs;
-			public readonly MainForm Form;
-
-			public Main(int book, int chapter)
-			{
-				Preferences p = Preferences.Instance;
-				p.SaveChanges();
-				prefs = File.ReadAllText(prefsPath);
-				p.LastBibleViewed = 0;
-				p.LastBookViewed = book;
-				p.LastChapterViewed = chapter;
-				p.LastCOMViewed = 0;
-				p.LastREFViewed = 0;
-				p.BibleCompareModeON = false;
-				p.ShowYellowHoverPopups = true;
-				p.MyHistory.Clear();
-				Form = new MainForm();
-				MainForm.ss.Close(null);
-				Form.Show();
-				Application.DoEvents();
-			}
-
-			public T Field<T>(string name)
-			{
-				return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
-			}
-
-			public void Call(string method, params object[] args)
-			{
-				typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
-			}
-
-			public void Command(string handler, string key)
-			{
-				ConstructorInfo ctor = typeof(CommandEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(UICommand) }, null);
-				Call(handler, Form, ctor.Invoke(new object[] { new UICommand(key) }));
-			}
-
-			public void Dispose()
-			{
-				Form.Dispose();
-				File.WriteAllText(prefsPath, prefs);
-				Preferences.Reload();
-			}
-		}
-
-		private static HtmlView View(HTMLTab tab)
-		{
-			return tab.HTMLCurrentTabPage.HTMLControl.View;
-		}
 
 		private static HtmlLink Link(HTMLTab tab, string hrefStart)
 		{
@@ -96,28 +39,6 @@ namespace Tests
 			tree.SelectedNode = node.Nodes[chapter - 1];
 		}
 
-		/// <summary>Runs the action while a timer closes every message box, and returns their texts.</summary>
-		private static List<string> DismissingMessageBoxes(Action action)
-		{
-			List<string> texts = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				{
-					if (f.GetType().Name != "MessageBoxForm") continue;
-					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					texts.Add(text == null ? f.Text : (string)text.GetValue(f));
-					f.Close();
-				}
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			return texts;
-		}
-
 		#endregion
 
 		#region Links and hovering
@@ -129,7 +50,7 @@ namespace Tests
 		[Fact]
 		public void VerseLinkInASearchResultMovesTheBiblePane()
 		{
-			using (Main m = new Main(0, 0))
+			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HTMLTab search = m.Field<HTMLTab>("thSearch"), bible = m.Field<HTMLTab>("thMain");
 				m.Field<Janus.Windows.EditControls.UIComboBox>("cboSearchControl").Text = "Nicodemus";
@@ -153,7 +74,7 @@ namespace Tests
 		[Fact]
 		public void StrongsLinkShowsTheEntry()
 		{
-			using (Main m = new Main(0, 0))
+			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HTMLTab bible = m.Field<HTMLTab>("thMain"), reference = m.Field<HTMLTab>("thRef");
 				View(bible).InvokeClick(Link(bible, "reference|STR|7225|"));
@@ -185,7 +106,7 @@ namespace Tests
 		[Fact]
 		public void HoveringAVerseLinkShowsThePopup()
 		{
-			using (Main m = new Main(0, 0))
+			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HTMLTab commentary = m.Field<HTMLTab>("thCom"), bible = m.Field<HTMLTab>("thMain");
 				Control popup = m.Field<Control>("popup");
@@ -211,7 +132,7 @@ namespace Tests
 		[Fact]
 		public void SwitchingATabShowsThatModule()
 		{
-			using (Main m = new Main(42, 2))
+			using (MainWindow m = new MainWindow(42, 2))
 			{
 				HTMLTab bible = m.Field<HTMLTab>("thMain"), commentary = m.Field<HTMLTab>("thCom");
 				bible.SelectedIndex = 1;
@@ -237,7 +158,7 @@ namespace Tests
 		[Fact]
 		public void TreesNavigateAndKeepHistory()
 		{
-			using (Main m = new Main(0, 0))
+			using (MainWindow m = new MainWindow(0, 0))
 			{
 				Preferences p = Preferences.Instance;
 				BibleTree navigator = m.Field<BibleTree>("tvNavigate");
@@ -278,7 +199,7 @@ namespace Tests
 		[Fact]
 		public void CopyTakesThePaneSelection()
 		{
-			using (Main m = new Main(0, 0))
+			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HTMLTab bible = m.Field<HTMLTab>("thMain");
 				HtmlView view = View(bible);
