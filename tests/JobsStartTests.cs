@@ -8,8 +8,12 @@ using Core.Objects;
 using Core.UserControls;
 using HtmlEngine;
 using Janus.Windows.EditControls;
+using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Dock;
 using WinUI;
+using WinUI.Notes;
+using WinUI.Search;
+using XHTMLEdit;
 using Xunit;
 using static Tests.TestSupport;
 
@@ -28,9 +32,9 @@ namespace Tests
 			return BibleCollection.Instance[bible].Books[book].Chapters[chapter].GetChapterHTML();
 		}
 
-		private static WinUI.Search.frmSearch SearchCenter()
+		private static frmSearch SearchCenter()
 		{
-			return Application.OpenForms.OfType<WinUI.Search.frmSearch>().Single();
+			return Application.OpenForms.OfType<frmSearch>().Single();
 		}
 
 		#endregion
@@ -38,9 +42,9 @@ namespace Tests
 		#region Start and close
 
 		/// <summary>
-		/// A first start shows a tab per module, Genesis 1 and the title "Book N (Bible)"; the
-		/// window's bounds, docking layout, position and searches are saved on File > Exit and the
-		/// next start shows them again. Both starts reach the end of MainForm_Load (no error logged).
+		/// A first start shows a tab per module, Genesis 1 and "Book N (Bible)"; bounds, docking layout,
+		/// position and searches are saved on File > Exit and shown by the next start. Both starts
+		/// reach the end of MainForm_Load (no error logged).
 		/// </summary>
 		[Fact]
 		public void StartShowsTheSavedStateAndCloseKeepsIt()
@@ -60,8 +64,9 @@ namespace Tests
 					first.Add(string.Join(",", new[] { "thMain", "thCom", "thRef", "thSearch" }.Select(n => Field<HTMLTab>(f, n).TabPages.Count)));
 					first.Add(Field<HTMLTab>(f, "thMain").HTMLCurrentPlainText);
 					f.SetBounds(50, 60, 900, 700);
-					Field<UIPanelGroup>(f, "pgNavigate").Width = 260;
-					Field<UIPanelGroup>(f, "pgNavigate").SelectedPanel = Field<UIPanel>(f, "plHistory");
+					UIPanelGroup navigate = Field<UIPanelGroup>(f, "pgNavigate");
+					navigate.Width = 260;
+					navigate.SelectedPanel = Field<UIPanel>(f, "plHistory");
 					BibleTree tree = Field<BibleTree>(f, "tvNavigate");
 					tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "John").Nodes[2];
 					Field<UIComboBox>(f, "cboSearchControl").Text = "Nicodemus";
@@ -93,9 +98,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Free and Bible copies ask to register at start (Bible also shows the trial); the address
-		/// entered goes to the customer service, whose stand-in refuses it, so the copy stays
-		/// unregistered. BiblePro shows neither dialog.
+		/// Free and Bible copies ask to register at start (Bible also shows the trial); the stand-in
+		/// customer service refuses the address, so the copy stays unregistered. BiblePro asks nothing.
 		/// </summary>
 		[Fact]
 		public void FreeAndBibleEditionsAskToRegisterAndTheServiceRefuses()
@@ -107,6 +111,7 @@ namespace Tests
 			using (StandInService service = new StandInService())
 			{
 				File.Delete(doneOnce);
+				File.Delete(trial);
 				SetSetting("AppFlavour", "Free");
 				Restart();
 				List<string> seen = RunMain(f => { }, delegate(Form d)
@@ -133,16 +138,16 @@ namespace Tests
 		#region Reading and navigating
 
 		/// <summary>
-		/// Go to verse: "John" 3 16 shows John 3 (through the verse box's Enter too); an unknown
-		/// book or a chapter the Bible hasn't gives the code's message and keeps the chapter.
+		/// Go to verse (GO_GO, Enter in the verse box) shows the chapter; an unknown book or chapter
+		/// gives the code's message and stays.
 		/// </summary>
 		[Fact]
 		public void GoToVerseShowsTheChapterOrSaysItCannot()
 		{
 			using (MainWindow m = new MainWindow(0, 0))
 			{
-				TextBox chapter = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Chapter1").Control;
-				TextBox verse = (TextBox)m.Field<Janus.Windows.UI.CommandBars.UICommand>("GO_Verse1").Control;
+				TextBox chapter = (TextBox)m.Field<UICommand>("GO_Chapter1").Control;
+				TextBox verse = (TextBox)m.Field<UICommand>("GO_Verse1").Control;
 				Func<string, string, List<string>> go = delegate(string book, string ch)
 				{
 					m.Field<UIComboBox>("cboGoControl").Text = book;
@@ -316,9 +321,9 @@ namespace Tests
 			using (MainWindow m = new MainWindow(42, 2))
 			{
 				m.Menu("VIEW_NOTES");
-				WinUI.Notes.frmNotes notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
+				frmNotes notes = Application.OpenForms.OfType<frmNotes>().Single();
 				Assert.Equal("My Notes: John 3", notes.Text);
-				XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml");
+				XHTMLEditControl editor = Field<XHTMLEditControl>(notes, "xhtml");
 				editor.Text = "Born again";
 				editor.Select(0, 4);
 				Call(notes, "Button_CommandClick", notes, CommandArgs("BOLD"));
@@ -326,9 +331,10 @@ namespace Tests
 				Assert.Contains("<b>Born</b> again", m.Pane("thMain").HTMLCurrentHTMLText);
 
 				m.Command("cbCom_CommandClick", "COM_NOTES");
-				notes = Application.OpenForms.OfType<WinUI.Notes.frmNotes>().Single();
-				Assert.Equal("<p><b>Born</b> again</p>", Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml").BodyXml);
-				Field<XHTMLEdit.XHTMLEditControl>(notes, "xhtml").BodyXml = "";
+				notes = Application.OpenForms.OfType<frmNotes>().Single();
+				editor = Field<XHTMLEditControl>(notes, "xhtml");
+				Assert.Equal("<p><b>Born</b> again</p>", editor.BodyXml);
+				editor.BodyXml = "";
 				notes.Close();
 			}
 			BibleCollection.ClearCashe();
@@ -360,41 +366,38 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The Search Center: a Bible search by exact phrase in the chosen books (TOOLS_SEARCH), the
-		/// bar's text taken over (SEARCH_POWER), a commentary search (COM_SEARCH), a reference topic
-		/// opened in the reference pane (REF_SEARCH) and a Strong's search (REF_STRONGSEARCH).
+		/// The Search Center: exact phrase in chosen books (TOOLS_SEARCH), the bar's text (SEARCH_POWER),
+		/// commentaries (COM_SEARCH), a topic into the reference pane (REF_SEARCH), Strong's (REF_STRONGSEARCH).
 		/// </summary>
 		[Fact]
 		public void SearchCenterSearchesBiblesCommentariesReferencesAndStrongs()
 		{
-			Func<WinUI.Search.frmSearch, bool> loaded = f => !Field<bool>(f, "loading");
+			Func<frmSearch, bool> loaded = f => !Field<bool>(f, "loading");
 			using (MainWindow m = new MainWindow(0, 0))
 			{
 				m.Menu("TOOLS_SEARCH");
-				WinUI.Search.frmSearch form = SearchCenter();
+				frmSearch form = SearchCenter();
 				Find<ComboBox>(form, "cboSearchBibleType").SelectedIndex = 2;
 				Find<ComboBox>(form, "cboGroups").SelectedIndex = 4;
 				Find<ComboBox>(form, "cboSearchBibleText").Text = "In the beginning";
 				Find<Button>(form, "btnSearchBible").PerformClick();
 				form.Close();
 				string html = Preferences.Instance.MySearchHistory[0].Html;
-				Assert.Contains("John 1:1", html);
-				Assert.DoesNotContain("Genesis", html);
+				Assert.True(html.Contains("John 1:1") && !html.Contains("Genesis"));
 				Assert.Equal(html, m.Pane("thSearch").HTMLCurrentHTMLText);
 
 				m.Field<UIComboBox>("cboSearchControl").Text = "Nicodemus";
 				m.Command("cbSearch_CommandClick", "SEARCH_POWER");
 				Assert.Equal("Nicodemus", Find<ComboBox>(form = SearchCenter(), "cboSearchBibleText").Text);
 				form.Close();
-
-				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbCom_CommandClick", "COM_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				WithDialog<frmSearch>(delegate { m.Command("cbCom_CommandClick", "COM_SEARCH"); }, delegate(frmSearch f)
 				{
 					Find<ComboBox>(f, "cboSearchCommentaryText").Text = "dove";
 					Find<Button>(f, "btnSearchCommentary").PerformClick();
 				}, loaded);
 				Assert.Contains("autotabcom|SCN||39|2|12", m.Pane("thSearch").HTMLCurrentHTMLText);
 
-				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_SEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				WithDialog<frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_SEARCH"); }, delegate(frmSearch f)
 				{
 					ComboBox topic = Find<ComboBox>(f, "cboSearchReference");
 					topic.Text = "jordan";
@@ -407,9 +410,8 @@ namespace Tests
 				}, loaded);
 				Assert.Equal(ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"), m.Pane("thRef").HTMLCurrentHTMLText);
 
-				WithDialog<WinUI.Search.frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_STRONGSEARCH"); }, delegate(WinUI.Search.frmSearch f)
+				WithDialog<frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_STRONGSEARCH"); }, delegate(frmSearch f)
 				{
-					Find<RadioButton>(f, "rbGreek").Checked = true;
 					Find<TextBox>(f, "txtSearchStrongs").Text = "love";
 					Call(f, "txtSearchStrongs_KeyUp", f, new KeyEventArgs(Keys.E));
 					Assert.Contains("G26", ((HtmlView)Find<Control>(f, "gpStrongsResults").Controls[0].Controls[0]).PlainText);

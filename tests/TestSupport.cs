@@ -185,7 +185,6 @@ namespace Tests
 			bool done = false, busy = false;
 			// Forms left open by earlier tests are not this start's.
 			HashSet<Form> earlier = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-			System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", string.Join(",", earlier.Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Modal ? "m" : ""))) + "\n");
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Interval = 20;
 			timer.Tick += delegate
@@ -204,15 +203,13 @@ namespace Tests
 						dialog.Close();
 						return;
 					}
-					// The arrow cursor is set by the finally of MainForm_Load, so Load has ended.
-					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.Cursor == Cursors.Arrow);
-					if (DateTime.Now.Second % 5 == 0 && DateTime.Now.Millisecond < 25) System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", string.Format("tick done={0} main={1} forms={2}\n", done, main != null, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Modal ? "m" : "") + (f.Cursor == Cursors.Arrow ? "A" : "") + (earlier.Contains(f) ? "E" : "")))));
+					// The title "Book N (Bible)" is set in the finally of MainForm_Load (before it, the
+					// designer's "Loading..." or Load's "EvbeLix.example" while its dialogs pump messages).
+					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.Text != "Loading..." && f.Text != "EvbeLix.example");
 					if (done || main == null || open.Any(f => f.Modal && f.Visible)) return;
 					done = true;
 					whenShown(main);
-					System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", "exit\n");
 					Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
-					System.IO.File.AppendAllText("/tmp/jobsA-earlier.txt", "exited " + main.IsDisposed + "\n");
 				}
 				finally { busy = false; }
 			};
