@@ -354,8 +354,11 @@ namespace Tests
 				UIComboBox bar = m.Field<UIComboBox>("cboSearchControl");
 				bar.Text = "  ";
 				Assert.Equal(new[] { "Please enter a phrase or word to search for." }, DismissingMessageBoxes(delegate { m.Command("cbSearch_CommandClick", "SEARCH_SIMPLE"); }));
+				// Typed into the bar, which has the focus then.
+				for (int i = 0; i < 50 && !bar.Focused; i++) { bar.Focus(); Application.DoEvents(); }
 				bar.Text = "Nicodemus";
 				m.Call("cboSearchControl_KeyUp", bar, new KeyEventArgs(Keys.Enter));
+				Assert.Single(Preferences.Instance.MySearchHistory);
 				Assert.Equal("Nicodemus", Preferences.Instance.MySearchHistory[0].Query);
 				Assert.Equal("Nicodem...", search.HTMLCurrentTabPage.Text);
 				Assert.Contains("John 3:1", search.HTMLCurrentPlainText);
@@ -384,6 +387,7 @@ namespace Tests
 				form.Close();
 				string html = Preferences.Instance.MySearchHistory[0].Html;
 				Assert.True(html.Contains("John 1:1") && !html.Contains("Genesis"));
+				foreach (Form done in Application.OpenForms.OfType<WinUI.Help.MSNForm>().ToList()) done.Close();
 				Assert.Equal(html, m.Pane("thSearch").HTMLCurrentHTMLText);
 
 				m.Field<UIComboBox>("cboSearchControl").Text = "Nicodemus";

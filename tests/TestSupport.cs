@@ -390,8 +390,8 @@ namespace Tests
 	}
 
 	/// <summary>
-	/// A fake xdg-open first on PATH (Mono's Process.Start of a URL or document runs it) that
-	/// appends each call's argument as a line to a log; PATH is put back on Dispose.
+	/// A fake xdg-open first on PATH (GeneralTools.InternetRun hands URLs, mail and documents to it) that
+	/// appends each call's process id and argument as a line to a log; PATH is put back on Dispose.
 	/// </summary>
 	public sealed class FakeXdgOpen : IDisposable
 	{
@@ -404,17 +404,22 @@ namespace Tests
 			Directory.CreateDirectory(folder);
 			Log = Path.Combine(folder, "opened.log");
 			string script = Path.Combine(folder, "xdg-open");
-			File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + Log + "\"\n");
+			File.WriteAllText(script, "#!/bin/sh\necho \"$$ $1\" >> \"" + Log + "\"\n");
 			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
 			Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
 		}
 
-		/// <summary>The arguments handed over so far, waiting up to 5 s for at least the count given.</summary>
+		/// <summary>
+		/// The arguments handed over so far in the order they were started (the program doesn't
+		/// wait for them, so they log in any order: each line starts with its process id), waiting
+		/// up to 5 s for at least the count given.
+		/// </summary>
 		public string[] Opened(int atLeast = 1)
 		{
 			for (int i = 0; i < 50 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < atLeast); i++)
 				Thread.Sleep(100);
-			return File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
+			if (!File.Exists(Log)) return new string[0];
+			return File.ReadAllLines(Log).OrderBy(l => int.Parse(l.Substring(0, l.IndexOf(' ')))).Select(l => l.Substring(l.IndexOf(' ') + 1)).ToArray();
 		}
 
 		public void Dispose()

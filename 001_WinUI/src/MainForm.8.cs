@@ -495,6 +495,7 @@ namespace WinUI
 			thSearch.DisableEvents = true;
 			pref.AddMySearchHistory(query, html);
 			FillSearchHistoryTabs();
+			thSearch.DisableEvents = true; // FillSearchHistoryTabs turns the events back on
 			this.cboSearchControl.Items.Clear();
 		    foreach (Core.Common.SearchHistory o in pref.MySearchHistory)
 		        this.cboSearchControl.Items.Add(o.Query);
