@@ -210,7 +210,7 @@ namespace Tests
 				File.Delete(AppFile("bibles", "CDSample.bix"));
 				File.Delete(AppFile("bibles", "CDSample.zip"));
 				File.Delete(AppFile("maps", "FormsTests new map.png"));
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace Tests
 
 				form.Close();
 				Assert.False(File.Exists(AppFile("bibles", "CDSample.zip")));
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 				Assert.Contains("CD Sample Bible", BibleCollection.Instance.Select(b => b.BibleNameLong));
 			}
 		}

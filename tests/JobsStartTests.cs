@@ -179,11 +179,11 @@ namespace Tests
 				HTMLTab bible = m.Pane("thMain"), reference = m.Pane("thRef"), commentary = m.Pane("thCom");
 				m.Menu("VIEW_LINKS");
 				commentary.HTMLSetTabPage("SME");
-				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "reference|NTB|BAPTISM|39|2|12"));
+				Click(View(bible), "reference|NTB|BAPTISM|39|2|12");
 				Assert.Equal("NTB", reference.HTMLCurrentTabPage.Text);
 				Assert.Equal(ReferenceCollection.Instance[reference.SelectedIndex].GetReferenceHTMLByUniqueID("BAPTISM"), reference.HTMLCurrentHTMLText);
 
-				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "autotabcom|SCN||39|2|12"));
+				Click(View(bible), "autotabcom|SCN||39|2|12");
 				Assert.Equal("SCN", commentary.HTMLCurrentTabPage.Text);
 				Assert.Equal(CommentaryCollection.Instance[commentary.SelectedIndex].GetCommentaryHTML(39, 2), commentary.HTMLCurrentHTMLText);
 				m.Menu("VIEW_LINKS");
@@ -197,9 +197,8 @@ namespace Tests
 			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HtmlView view = View(m.Pane("thCom"));
-				HtmlLink verse = view.Links.First(l => l.Href.StartsWith("commentary|||0|0|0"));
 				Control popup = m.Field<Control>("popup");
-				Func<bool> hover = delegate { view.InvokeHover(null); view.InvokeHover(verse); return popup.Visible; };
+				Func<bool> hover = delegate { Hover(view, null); Hover(view, "commentary|||0|0|0"); return popup.Visible; };
 				Assert.True(hover());
 				m.Command("cbRef_CommandClick", "REF_YELLOW");
 				Assert.False(hover());
@@ -294,19 +293,19 @@ namespace Tests
 				using (MainWindow m = new MainWindow(18, 22))
 				{
 					HtmlView view = View(m.Pane("thMain"));
-					view.Select(view.PlainText.Replace("\r\n", "\n").IndexOf("He maketh me to lie"), 19);
+					Select(view, "He maketh me to lie");
 					m.Menu("HIGHLIGHT3COLOR");
 					m.Menu("HIGHLIGHT");
 					Assert.Contains(mark, m.Pane("thMain").HTMLCurrentHTMLText);
 				}
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 				using (MainWindow m = new MainWindow(18, 22))
 				{
 					Assert.Contains(mark, m.Pane("thMain").HTMLCurrentHTMLText);
 					m.Menu("HIGHLIGHTCLEAR");
 					Assert.DoesNotContain("Highlight3", m.Pane("thMain").HTMLCurrentHTMLText);
 				}
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 			}
 		}
 

@@ -74,7 +74,7 @@ namespace Tests
 			using (FakeXdgOpen xdg = new FakeXdgOpen())
 			{
 				File.Delete(doneOnce);
-				GeneralTools.ReloadDoneOnce();
+				Reset(typeof(GeneralTools), "doneOnceKeys");
 				List<string> shown = Handling(delegate { m.Command("cbMainForm_CommandClick", "EXPORT_PDF_CHAPTER"); }, f => f.DialogResult = DialogResult.Yes);
 				Assert.StartsWith("In order to create a PDF, you need the FREE PDF printer installed.", Assert.Single(shown));
 				Assert.Equal(new[] { "http://prdownloads.sourceforge.net/pdfcreator/PDFCreator-0_8_0_AFPLGhostscript.exe?download" }, xdg.Opened());
@@ -86,7 +86,7 @@ namespace Tests
 				shown = Handling(delegate { m.Command("cbMainForm_CommandClick", "EXPORT_PDF_SEARCHRESULT"); }, f => f.Close());
 				Assert.Equal(new[] { "There is no Search Result to print to PDF." }, shown);
 			}
-			GeneralTools.ReloadDoneOnce();
+			Reset(typeof(GeneralTools), "doneOnceKeys");
 		}
 
 		/// <summary>

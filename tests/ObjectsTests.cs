@@ -137,14 +137,14 @@ namespace Tests
 				Chapter psalm = BibleCollection.Instance[0].Books[18].Chapters[22];
 				psalm.SetHighlight("1\tThe LORD is my shepherd; I shall not want.\r\n2\tHe maketh me to lie", 3);
 
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 				string html = Chapter(18, 22);
 				Assert.Contains("<span class=\"Highlight3\" style=\"background-color:#FFC0CB\">He maketh me to lie</span>", html);
 				Assert.Contains("<span class=\"Highlight3\" style=\"background-color:#FFC0CB\">; I shall not </span>", html);
 				Assert.DoesNotContain("Highlight3", Chapter(0, 0));
 
 				BibleCollection.Instance[0].Books[18].Chapters[22].ClearHighlight();
-				BibleCollection.Reload();
+				Reset(typeof(BibleCollection), "instance");
 				Assert.DoesNotContain("Highlight3", Chapter(18, 22));
 			}
 		}

@@ -60,8 +60,14 @@ namespace Tests
 		/// <summary>What a new start does: the preferences and "done once" keys are read from disk again.</summary>
 		public static void Restart()
 		{
-			Preferences.Reload();
-			GeneralTools.ReloadDoneOnce();
+			Reset(typeof(Preferences), "instance");
+			Reset(typeof(GeneralTools), "doneOnceKeys");
+		}
+
+		/// <summary>Drops what a class keeps in a private static field, so the next use reads it from disk again.</summary>
+		public static void Reset(Type type, string field)
+		{
+			type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		#endregion
@@ -226,7 +232,33 @@ namespace Tests
 		/// <summary>The page view of a pane's current tab.</summary>
 		public static HtmlView View(HTMLTab tab)
 		{
-			return tab.HTMLCurrentTabPage.HTMLControl.View;
+			return Field<HtmlView>(tab.HTMLCurrentTabPage.HTMLControl, "view");
+		}
+
+		/// <summary>The first link of a page view whose href starts with hrefStart.</summary>
+		private static HtmlLink Link(HtmlView view, string hrefStart)
+		{
+			object doc = Field<object>(view, "doc");
+			return ((List<HtmlLink>)doc.GetType().GetField("Links").GetValue(doc)).First(l => l.Href.StartsWith(hrefStart));
+		}
+
+		/// <summary>Clicks that link of a page view, as the pointer does.</summary>
+		public static void Click(HtmlView view, string hrefStart)
+		{
+			Call(view, "InvokeClick", Link(view, hrefStart));
+		}
+
+		/// <summary>Moves the pointer onto that link of a page view (null: off every link), as the mouse does.</summary>
+		public static void Hover(HtmlView view, string hrefStart)
+		{
+			Call(view, "InvokeHover", hrefStart == null ? null : Link(view, hrefStart));
+		}
+
+		/// <summary>Selects the first place of text in a page view ("": nothing), as a drag does.</summary>
+		public static void Select(HtmlView view, string text)
+		{
+			int start = text == "" ? 0 : view.PlainText.Replace("\r\n", "\n").IndexOf(text);
+			typeof(HtmlView).GetMethod("Select", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int), typeof(int) }, null).Invoke(view, new object[] { start, text.Length });
 		}
 
 		#endregion
@@ -294,7 +326,7 @@ namespace Tests
 		{
 			Form.Dispose();
 			File.WriteAllText(TestSupport.PrefsPath, prefs);
-			Preferences.Reload();
+			TestSupport.Reset(typeof(Preferences), "instance");
 		}
 	}
 

@@ -22,11 +22,6 @@ namespace Tests
 	{
 		#region Helpers
 
-		private static HtmlLink Link(HTMLTab tab, string hrefStart)
-		{
-			return View(tab).Links.First(l => l.Href.StartsWith(hrefStart));
-		}
-
 		private static string Chapter(int book, int chapter)
 		{
 			return BibleCollection.Instance[Preferences.Instance.LastBibleViewed].Books[book].Chapters[chapter].GetChapterHTML();
@@ -58,7 +53,7 @@ namespace Tests
 
 				Assert.Equal(Preferences.Instance.MySearchHistory[0].Html, search.HTMLCurrentHTMLText);
 				Assert.Contains("John 3:1", search.HTMLCurrentPlainText);
-				View(search).InvokeClick(Link(search, "bible|"));
+				Click(View(search), "bible|");
 
 				Assert.Equal(42, Preferences.Instance.LastBookViewed);
 				Assert.Equal(2, Preferences.Instance.LastChapterViewed);
@@ -77,7 +72,7 @@ namespace Tests
 			using (MainWindow m = new MainWindow(0, 0))
 			{
 				HTMLTab bible = m.Field<HTMLTab>("thMain"), reference = m.Field<HTMLTab>("thRef");
-				View(bible).InvokeClick(Link(bible, "reference|STR|7225|"));
+				Click(View(bible), "reference|STR|7225|");
 				Assert.Equal("STR", reference.HTMLCurrentTabPage.Text);
 				Assert.Equal(new SearchHelper().SingleStrongHtmlComprehensive(AncientLanguage.Hebrew, 7225), reference.HTMLCurrentHTMLText);
 				Assert.Equal(Chapter(0, 0), bible.HTMLCurrentHTMLText);
@@ -93,7 +88,7 @@ namespace Tests
 					((RadioButton)form.Controls.Find("rbHebrew", true)[0]).Checked = true;
 					((RadioButton)form.Controls.Find("rbGreek", true)[0]).Checked = true;
 					HtmlView view = (HtmlView)list.Controls[0];
-					view.InvokeClick(view.Links.First(l => l.Href == "tgreek|26"));
+					Click(view, "tgreek|26");
 					Assert.Contains("G26", ((HtmlView)detail.Controls[0]).PlainText);
 				}
 			}
@@ -110,13 +105,13 @@ namespace Tests
 			{
 				HTMLTab commentary = m.Field<HTMLTab>("thCom"), bible = m.Field<HTMLTab>("thMain");
 				Control popup = m.Field<Control>("popup");
-				View(commentary).InvokeHover(Link(commentary, "commentary|||0|0|0"));
+				Hover(View(commentary), "commentary|||0|0|0");
 				Assert.True(popup.Visible);
 				Assert.StartsWith("Genesis 1:1 In the beginning God created", popup.Controls[0].Text);
-				View(commentary).InvokeHover(null);
+				Hover(View(commentary), null);
 				Assert.False(popup.Visible);
 
-				View(bible).InvokeHover(Link(bible, "reference|STR|"));
+				Hover(View(bible), "reference|STR|");
 				Assert.False(popup.Visible);
 			}
 		}
@@ -182,7 +177,7 @@ namespace Tests
 				Assert.Equal(2, history.Nodes.Count);
 
 				p.SaveChanges();
-				Preferences.Reload();
+				Reset(typeof(Preferences), "instance");
 				using (HistoryTree restored = new HistoryTree())
 					Assert.Equal(history.Nodes.Cast<TreeNode>().Select(n => n.Text), restored.Nodes.Cast<TreeNode>().Select(n => n.Text));
 			}
@@ -203,14 +198,13 @@ namespace Tests
 			{
 				HTMLTab bible = m.Field<HTMLTab>("thMain");
 				HtmlView view = View(bible);
-				int start = view.PlainText.Replace("\r\n", "\n").IndexOf("In the beginning");
-				view.Select(start, "In the beginning God".Length);
+				Select(view, "In the beginning God");
 				m.Command("cbMainForm_CommandClick", "EDIT_COPY");
 				Assert.Equal("In the beginning God", Clipboard.GetText());
 				m.Command("cbMainForm_CommandClick", "EDIT_COPY_FORMATTED");
 				Assert.Contains("StartFragment", (string)Clipboard.GetData(DataFormats.Html));
 
-				view.Select(0, 0);
+				Select(view, "");
 				List<string> messages = DismissingMessageBoxes(delegate { m.Command("cbMainForm_CommandClick", "HIGHLIGHT"); });
 				Assert.Equal(new[] { "Please select text first." }, messages);
 				m.Command("cbMainForm_CommandClick", "EDIT_COPY");

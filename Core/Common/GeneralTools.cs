@@ -278,14 +278,6 @@ namespace Core.Common
 			}
 		}
 
-		/// <summary>
-		/// Forgets the loaded keys, so the next use reads the file again (as a new start does).
-		/// </summary>
-		internal static void ReloadDoneOnce()
-		{
-			doneOnceKeys = null;
-		}
-
 		#endregion
 
 		#region Notes

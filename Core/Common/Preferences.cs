@@ -53,15 +53,6 @@ namespace Core.Common
 			}
 		}
 
-		/// <summary>
-		/// Drops the loaded instance, so the next use reads the file again (as a new start does).
-		/// </summary>
-		internal static void Reload()
-		{
-			lock (sync)
-				instance = null;
-		}
-
 		private static string FilePath
 		{
 			get { return Path.Combine(Config.UserDataPath, "Preferences.xml"); }

@@ -39,8 +39,6 @@ namespace Core.Objects
 			foreach (XmlElement b in root.GetElementsByTagName("book"))
 			{
 				Book book = this.books[int.Parse(b.GetAttribute("n")) - 1];
-				if (b.GetAttribute("name") != "")
-					book.Name = this.bookNames[book.BookID] = b.GetAttribute("name");
 				foreach (XmlElement c in b.GetElementsByTagName("chapter"))
 				{
 					// Chapters missing from the module are left empty so numbering stays aligned.

@@ -82,14 +82,6 @@ namespace Core.Objects
 						chapter.Clear();
 		}
 
-		/// <summary>
-		/// Reads the Bibles again on next use, as a new start does.
-		/// </summary>
-		internal static void Reload()
-		{
-			instance = null;
-		}
-
 		public IEnumerator<Bible> GetEnumerator()
 		{
 			return this.bibles.GetEnumerator();

@@ -47,7 +47,6 @@ namespace Core.Objects
 		public string Name
 		{
 			get { return this.name; }
-			internal set { this.name = value; }
 		}
 
 		/// <summary>

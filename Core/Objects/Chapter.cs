@@ -81,14 +81,6 @@ namespace Core.Objects
 			get { return this.chapterID; }
 		}
 
-		/// <summary>
-		/// Number of verses in the chapter.
-		/// </summary>
-		public int VerseCount
-		{
-			get { return this.verses.Count; }
-		}
-
 		internal List<Verse> Verses
 		{
 			get { return this.verses; }

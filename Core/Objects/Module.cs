@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Xml;
 using Core.Common;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace Core.Objects
 {
@@ -89,36 +92,12 @@ namespace Core.Objects
 			doc.PreserveWhitespace = true;
 			if (path.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
 			{
-				using (Stream s = FirstZipEntry(path))
-					doc.Load(s);
+				using (ZipFile zip = new ZipFile(path))
+					doc.Load(zip.GetInputStream(zip.Cast<ZipEntry>().First(e => Regex.IsMatch(e.Name, @"\.bi[xb]$", RegexOptions.IgnoreCase))));
 			}
 			else
 				doc.Load(path);
 			return doc;
-		}
-
-		/// <summary>
-		/// The data of the first .bix/.bib file of a zip archive (stored or deflated), read from its local headers.
-		/// </summary>
-		private static Stream FirstZipEntry(string path)
-		{
-			BinaryReader r = new BinaryReader(File.OpenRead(path));
-			while (r.ReadUInt32() == 0x04034b50)
-			{
-				r.ReadBytes(4);
-				int method = r.ReadUInt16();
-				r.ReadBytes(8);
-				int size = r.ReadInt32();
-				r.ReadInt32();
-				int nameLength = r.ReadUInt16(), extraLength = r.ReadUInt16();
-				string name = Encoding.UTF8.GetString(r.ReadBytes(nameLength)).ToLower();
-				r.ReadBytes(extraLength);
-				if (name.EndsWith(".bix") || name.EndsWith(".bib"))
-					return method == 8 ? (Stream)new System.IO.Compression.DeflateStream(r.BaseStream, System.IO.Compression.CompressionMode.Decompress) : new MemoryStream(r.ReadBytes(size));
-				r.BaseStream.Seek(size, SeekOrigin.Current);
-			}
-			r.Close();
-			throw new FileNotFoundException("No module in " + path);
 		}
 
 		internal static int Int(XmlElement e, string attribute, int fallback)

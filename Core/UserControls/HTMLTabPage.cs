@@ -13,7 +13,6 @@ namespace Core.UserControls
 		#region Fields
 
 		private readonly string tla;
-		private readonly HTMLTabPageType pageType;
 		private readonly HtmlControl htmlControl = new HtmlControl();
 
 		#endregion
@@ -26,7 +25,6 @@ namespace Core.UserControls
 		public HTMLTabPage(string tla, HTMLTabPageType type)
 		{
 			this.tla = tla;
-			this.pageType = type;
 			this.Text = tla;
 			htmlControl.Dock = DockStyle.Fill;
 			Controls.Add(htmlControl);
@@ -40,12 +38,6 @@ namespace Core.UserControls
 		internal string TLA
 		{
 			get { return tla; }
-		}
-
-		/// <summary>What the page shows.</summary>
-		internal HTMLTabPageType PageType
-		{
-			get { return pageType; }
 		}
 
 		/// <summary>The page's browser control.</summary>

@@ -84,17 +84,14 @@ namespace CustomerService
 					result = "";
 					Console.WriteLine("{0} from {1}: refused", operation, Value(call, ns, "Email"));
 					break;
-				case "ReportError":
+				default: // ReportError
 					File.AppendAllText(logPath, string.Format("{0:yyyy-MM-dd HH:mm:ss} Email: {1} Version: {2} AppFlavour: {3}{5}{4}{5}{5}",
 						DateTime.Now, Value(call, ns, "Email"), Value(call, ns, "Version"), Value(call, ns, "AppFlavour"), Value(call, ns, "ErrorText"), Environment.NewLine));
 					result = "true";
 					Console.WriteLine("ReportError logged");
 					break;
-				default:
-					Write(context, 500, string.Format("<soap:Fault><faultcode>soap:Client</faultcode><faultstring>Unknown operation '{0}'</faultstring></soap:Fault>", operation));
-					return;
 			}
-			Write(context, 200, string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", operation, Tempuri, result));
+			Write(context, string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", operation, Tempuri, result));
 		}
 
 		private static string Value(XmlElement call, XmlNamespaceManager ns, string name)
@@ -103,10 +100,9 @@ namespace CustomerService
 			return node == null ? "" : node.InnerText;
 		}
 
-		private static void Write(HttpListenerContext context, int status, string body)
+		private static void Write(HttpListenerContext context, string body)
 		{
 			byte[] bytes = Encoding.UTF8.GetBytes(string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"{0}\"><soap:Body>{1}</soap:Body></soap:Envelope>", Soap, body));
-			context.Response.StatusCode = status;
 			context.Response.ContentType = "text/xml; charset=utf-8";
 			context.Response.ContentLength64 = bytes.Length;
 			context.Response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -1,6 +1,6 @@
 // STAND-IN: this control stands in for a web-browser engine, which Mono does not have (its
 // WebBrowser paints nothing). It shows a page's text with simple styles and its links marked,
-// scrolls to a named anchor, raises cancellable link clicks and link hovers, selects and copies
+// scrolls to a named anchor, raises link clicks and link hovers, selects and copies
 // (plain text and HTML) and prints, previews and sets up pages with the framework's dialogs.
 using System;
 using System.Collections.Generic;
@@ -27,8 +27,6 @@ namespace HtmlEngine
 			this.link = link;
 		}
 
-		/// <summary>The link, or null.</summary>
-		public HtmlLink Link { get { return link; } }
 		/// <summary>The href as written in the page, or "".</summary>
 		public string Href { get { return link == null ? "" : link.Href; } }
 		/// <summary>The text of the link, or "".</summary>
@@ -79,7 +77,7 @@ namespace HtmlEngine
 
 		#region Events
 
-		/// <summary>Raised before a link is followed; set Cancel to stop the engine following it.</summary>
+		/// <summary>Raised when a link is clicked (the stand-in follows no link itself).</summary>
 		public event EventHandler<HtmlLinkEventArgs> LinkClicked;
 		/// <summary>Raised when the pointer enters a link, and with an empty Href when it leaves.</summary>
 		public event EventHandler<HtmlLinkEventArgs> LinkHover;
@@ -117,25 +115,13 @@ namespace HtmlEngine
 			}
 		}
 
-		/// <summary>The file the page came from ("" when set through DocumentText).</summary>
-		public string Url
-		{
-			get { return url; }
-		}
-
 		/// <summary>The text of the page without tags, lines separated by CRLF.</summary>
 		public string PlainText
 		{
 			get { return Crlf(doc.Text.ToString()); }
 		}
 
-		/// <summary>The links of the page, in page order.</summary>
-		public IList<HtmlLink> Links
-		{
-			get { return doc.Links.AsReadOnly(); }
-		}
-
-		/// <summary>Shows a file, given as a path or file URL, with an optional "#anchor" to scroll to.</summary>
+		/// <summary>Shows a file, given as a path with an optional "#anchor" to scroll to.</summary>
 		public void Navigate(string address)
 		{
 			string anchor = null;
@@ -144,13 +130,6 @@ namespace HtmlEngine
 			{
 				anchor = address.Substring(hash + 1);
 				address = address.Substring(0, hash);
-			}
-			if (address.StartsWith("file:", StringComparison.OrdinalIgnoreCase))
-				address = new Uri(address).LocalPath;
-			if (address.Length == 0 && anchor != null)
-			{
-				ScrollToAnchor(anchor);
-				return;
 			}
 			url = address;
 			html = File.ReadAllText(address, Encoding.UTF8);
@@ -165,16 +144,6 @@ namespace HtmlEngine
 			int top = TopOffset();
 			if (url.Length > 0 && File.Exists(url)) html = File.ReadAllText(url, Encoding.UTF8);
 			Load(new HtmlDocument(html), top);
-		}
-
-		/// <summary>Scrolls so the named anchor is at the top; false when the page has no such anchor.</summary>
-		public bool ScrollToAnchor(string name)
-		{
-			int offset;
-			if (!doc.Anchors.TryGetValue(name, out offset)) return false;
-			pendingOffset = offset;
-			Relayout(false);
-			return true;
 		}
 
 		private void Load(HtmlDocument read, int offset)
@@ -257,7 +226,7 @@ namespace HtmlEngine
 		}
 
 		/// <summary>Selects text by offset in PlainText's text (lines counted as one character).</summary>
-		public void Select(int start, int length)
+		private void Select(int start, int length)
 		{
 			selAnchor = Math.Max(0, Math.Min(start, doc.Text.Length));
 			selCaret = Math.Max(0, Math.Min(start + length, doc.Text.Length));
@@ -307,37 +276,14 @@ namespace HtmlEngine
 
 		#region Links
 
-		/// <summary>Clicks a link as the pointer does: raises LinkClicked and, unless cancelled, follows it.</summary>
-		public void InvokeClick(HtmlLink link)
+		/// <summary>Clicks a link as the pointer does: raises LinkClicked (the engine follows no link).</summary>
+		private void InvokeClick(HtmlLink link)
 		{
-			HtmlLinkEventArgs e = new HtmlLinkEventArgs(link);
-			if (LinkClicked != null) LinkClicked(this, e);
-			if (e.Cancel) return;
-			string href = link.Href;
-			if (href.StartsWith("#"))
-			{
-				ScrollToAnchor(href.Substring(1));
-				return;
-			}
-			string path = href;
-			int hash = path.IndexOf('#');
-			if (hash >= 0) path = path.Substring(0, hash);
-			try
-			{
-				if (!path.StartsWith("file:", StringComparison.OrdinalIgnoreCase) && url.Length > 0)
-					path = Path.Combine(Path.GetDirectoryName(url), path);
-				else if (path.StartsWith("file:", StringComparison.OrdinalIgnoreCase))
-					path = new Uri(path).LocalPath;
-				if (File.Exists(path)) Navigate(path + (hash >= 0 ? href.Substring(hash) : ""));
-			}
-			catch (ArgumentException)
-			{
-				// Not a file: a stand-in engine does not fetch other addresses.
-			}
+			if (LinkClicked != null) LinkClicked(this, new HtmlLinkEventArgs(link));
 		}
 
 		/// <summary>Moves the pointer onto a link (null: off every link) as the mouse does: raises LinkHover when that changes.</summary>
-		public void InvokeHover(HtmlLink link)
+		private void InvokeHover(HtmlLink link)
 		{
 			if (link == hover) return;
 			hover = link;

@@ -88,9 +88,6 @@ namespace Janus.Windows.UI.CommandBars
 		/// <summary>Number of items.</summary>
 		public int Count { get { return List.Count; } }
 
-		/// <summary>The item at <paramref name="index"/>.</summary>
-		public T this[int index] { get { return List[index]; } }
-
 		/// <summary>Enumerates the items.</summary>
 		public IEnumerator<T> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return List.GetEnumerator(); }

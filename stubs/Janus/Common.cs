@@ -56,24 +56,12 @@ namespace Janus.Windows.UI
 	#endregion
 }
 
-namespace Janus.Windows.UI.TabbedMdi
-{
-	/// <summary>
-	/// Keeps the namespace in existence; the program only imports it.
-	/// </summary>
-	internal static class TabbedMdiNamespace
-	{
-	}
-}
-
 namespace Janus.Windows.GridEX
 {
 	#region Enums
 	/// <summary>Look of the grid edit controls.</summary>
 	public enum VisualStyle
 	{
-		/// <summary>Plain look.</summary>
-		Standard,
 		/// <summary>Office 2003 look.</summary>
 		Office2003
 	}
@@ -81,8 +69,6 @@ namespace Janus.Windows.GridEX
 	/// <summary>When the grid edit controls show their hover look.</summary>
 	public enum HoverMode
 	{
-		/// <summary>Never.</summary>
-		Default,
 		/// <summary>Highlight under the mouse.</summary>
 		Highlight
 	}
@@ -90,10 +76,6 @@ namespace Janus.Windows.GridEX
 	/// <summary>Alignment of the text in an edit box.</summary>
 	public enum TextAlignment
 	{
-		/// <summary>Left.</summary>
-		Near,
-		/// <summary>Centre.</summary>
-		Center,
 		/// <summary>Right.</summary>
 		Far
 	}

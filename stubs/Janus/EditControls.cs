@@ -1,7 +1,6 @@
 // Stand-in for the Janus.Windows control suite: edit controls, NumericEditBox and the status bar.
 // The vendor's library can't be had; this stand-in is written from the program's calls only.
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -87,7 +86,7 @@ namespace Janus.Windows.EditControls
 	/// <summary>
 	/// The items of a UIComboBox: the data source's items, or those added with Add.
 	/// </summary>
-	public class UIComboBoxItemCollection : IEnumerable
+	public class UIComboBoxItemCollection
 	{
 		private readonly UIComboBox owner;
 		internal UIComboBoxItemCollection(UIComboBox owner) { this.owner = owner; }
@@ -103,12 +102,6 @@ namespace Janus.Windows.EditControls
 
 		/// <summary>Number of items.</summary>
 		public int Count { get { return owner.BaseItems.Count; } }
-
-		/// <summary>The item at <paramref name="index"/>.</summary>
-		public object this[int index] { get { return owner.BaseItems[index]; } }
-
-		/// <summary>Enumerates the items.</summary>
-		public IEnumerator GetEnumerator() { return owner.BaseItems.GetEnumerator(); }
 	}
 
 	/// <summary>
@@ -181,7 +174,6 @@ namespace Janus.Windows.EditControls
 		/// <summary>Style of the box.</summary>
 		public ComboStyle ComboStyle
 		{
-			get { return ComboStyle.DropDown; }
 			set { DropDownStyle = ComboBoxStyle.DropDown; }
 		}
 
@@ -239,10 +231,9 @@ namespace Janus.Windows.GridEX.EditControls
 			set { box.Text = value; }
 		}
 
-		/// <summary>The value; setting it shows it as an integer.</summary>
+		/// <summary>The value, shown as an integer.</summary>
 		public object Value
 		{
-			get { long v; return long.TryParse(box.Text, out v) ? (object)v : null; }
 			set { box.Text = value == null ? "" : Convert.ToInt64(value).ToString(); }
 		}
 
@@ -252,8 +243,7 @@ namespace Janus.Windows.GridEX.EditControls
 		/// <summary>Alignment of the text.</summary>
 		public TextAlignment TextAlignment
 		{
-			get { return box.TextAlign == HorizontalAlignment.Right ? TextAlignment.Far : box.TextAlign == HorizontalAlignment.Center ? TextAlignment.Center : TextAlignment.Near; }
-			set { box.TextAlign = value == TextAlignment.Far ? HorizontalAlignment.Right : value == TextAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
+			set { box.TextAlign = HorizontalAlignment.Right; }
 		}
 
 		/// <summary>Hover look (cosmetic).</summary>

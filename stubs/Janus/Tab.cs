@@ -53,9 +53,6 @@ namespace Janus.Windows.UI.Tab
 		/// <summary>Appends pages in order.</summary>
 		public void AddRange(UITabPage[] pages) { foreach (UITabPage p in pages) Add(p); }
 
-		/// <summary>Removes a page.</summary>
-		public void Remove(UITabPage page) { owner.Controls.Remove(page); }
-
 		/// <summary>Removes every page; no page is selected afterwards and no event is raised.</summary>
 		public void Clear()
 		{
@@ -110,13 +107,6 @@ namespace Janus.Windows.UI.Tab
 			set { Select(value < 0 || value >= pages.Count ? -1 : value); }
 		}
 
-		/// <summary>The selected page, null if none.</summary>
-		public UITabPage SelectedTab
-		{
-			get { return selected < 0 ? null : pages.List[selected]; }
-			set { SelectedIndex = pages.IndexOf(value); }
-		}
-
 		/// <summary>Look of the tabs.</summary>
 		public TabVisualStyle VisualStyle
 		{
@@ -142,7 +132,7 @@ namespace Janus.Windows.UI.Tab
 			for (int i = 0; i < pages.Count; i++)
 				pages.List[i].Visible = i == index;
 			Invalidate();
-			OnSelectedTabChanged(new TabEventArgs(SelectedTab));
+			OnSelectedTabChanged(new TabEventArgs(index < 0 ? null : pages.List[index]));
 		}
 
 		/// <summary>Raises SelectedTabChanged.</summary>

@@ -18,12 +18,9 @@ namespace System.Management
 	/// </summary>
 	public class ManagementObjectSearcher
 	{
-		private string query;
-
-		/// <summary>Keeps the query text; it is run by Get.</summary>
+		/// <summary>Takes the query text; Get answers the CD-drive query whatever it says.</summary>
 		public ManagementObjectSearcher(string queryString)
 		{
-			query = queryString;
 		}
 
 		/// <summary>

@@ -163,19 +163,17 @@ namespace XHTMLEdit
 			doc.PreserveWhitespace = true;
 			try
 			{
-				doc.LoadXml("<root>" + xml.Replace("&nbsp;", "&#160;") + "</root>");
+				doc.LoadXml("<root>" + xml + "</root>");
 			}
 			catch (XmlException)
 			{
 				this.Text = xml;
 				return;
 			}
-			XmlNode root = doc.DocumentElement;
-			XmlNode body = root.SelectSingleNode("//body");
 			List<KeyValuePair<int, FontStyle>> styles = new List<KeyValuePair<int, FontStyle>>();
 			StringBuilder text = new StringBuilder();
 			bool open = false;
-			this.Walk(body != null ? body : root, FontStyle.Regular, 0, null, null, text, styles, ref open);
+			this.Walk(doc.DocumentElement, FontStyle.Regular, 0, null, null, text, styles, ref open);
 			this.Text = "";
 			this.Text = text.ToString();
 			int pos = 0;
@@ -199,7 +197,7 @@ namespace XHTMLEdit
 		{
 			foreach (XmlNode child in node.ChildNodes)
 			{
-				if (child is XmlText || child is XmlSignificantWhitespace || child is XmlWhitespace || child is XmlCDataSection)
+				if (child is XmlText || child is XmlSignificantWhitespace || child is XmlWhitespace)
 				{
 					string s = Regex.Replace(child.Value, @"\s+", " ");
 					if (!open) s = s.TrimStart();
@@ -214,24 +212,17 @@ namespace XHTMLEdit
 				int childLevel = level + Margin((XmlElement)child);
 				switch (name)
 				{
-					case "b": case "strong":
+					case "b":
 						this.Walk(child, style | FontStyle.Bold, level, list, counter, text, styles, ref open); break;
-					case "i": case "em":
+					case "i":
 						this.Walk(child, style | FontStyle.Italic, level, list, counter, text, styles, ref open); break;
 					case "u":
 						this.Walk(child, style | FontStyle.Underline, level, list, counter, text, styles, ref open); break;
-					case "br":
-						if (!open) this.StartLine(text, styles, level, "", ref open);
-						open = false; break;
 					case "ul": case "ol":
 						open = false;
 						this.Walk(child, style, list != null ? childLevel + 1 : childLevel, name, new int[1], text, styles, ref open);
 						open = false; break;
-					case "blockquote":
-						open = false;
-						this.Walk(child, style, childLevel + 1, list, counter, text, styles, ref open);
-						open = false; break;
-					case "li": case "p": case "div": case "h1": case "h2": case "h3": case "h4": case "h5": case "h6":
+					case "li": case "p":
 						open = false;
 						string prefix = "";
 						if (name == "li") prefix = list == "ol" ? string.Format("{0}. ", ++counter[0]) : Bullet;
