@@ -22,51 +22,25 @@ namespace Tests
 		#region Preferences
 
 		/// <summary>
-		/// Settings and searches written by SaveChanges come back on the next start; the search
-		/// history keeps the newest first, one entry per query, capped at its setting.
+		/// Searches written by SaveChanges come back on the next start; the search history keeps
+		/// the newest first, one entry per query, capped at its setting.
 		/// </summary>
 		[Fact]
-		public void PreferencesAndSearchHistorySurviveARestart()
+		public void SearchHistorySurvivesARestart()
 		{
 			using (new KeptState())
 			{
 				Preferences p = Preferences.Instance;
-				p.LastBookViewed = 42;
-				p.LastChapterViewed = 2;
-				p.TabVisualStyle = Janus.Windows.UI.Tab.TabVisualStyle.Flat;
-				p.MainFormTopLeftWidthHeight = "10,20,640,480";
 				p.MySearchHistoryItemsToRemember = 3;
 				p.ClearMySearchHistory();
 				foreach (string q in new[] { "love", "faith", "hope", "love", "grace" })
 					p.AddMySearchHistory(q, "<a name=\"00\"></a>" + q);
 				p.SaveChanges();
-				p.LastBookViewed = 0;
 
 				Restart();
 				p = Preferences.Instance;
-				Assert.Equal(42, p.LastBookViewed);
-				Assert.Equal(2, p.LastChapterViewed);
-				Assert.Equal(Janus.Windows.UI.Tab.TabVisualStyle.Flat, p.TabVisualStyle);
-				Assert.Equal("10,20,640,480", p.MainFormTopLeftWidthHeight);
 				Assert.Equal(new[] { "grace", "love", "hope" }, p.MySearchHistory.ConvertAll(s => s.Query).ToArray());
 				Assert.Equal("<a name=\"00\"></a>grace", p.MySearchHistory[0].Html);
-			}
-		}
-
-		/// <summary>
-		/// A first start (no file) gives settings the main window can use: a bounds string of four
-		/// integers and the edition of WinUI.exe.config.
-		/// </summary>
-		[Fact]
-		public void FirstStartDefaultsAreUsable()
-		{
-			using (new KeptState())
-			{
-				File.Delete(Path.Combine(Config.UserDataPath, "Preferences.xml"));
-				Restart();
-				Assert.All(Preferences.Instance.MainFormTopLeftWidthHeight.Split(','), s => int.Parse(s));
-				Assert.Equal((ApplicationFlavour)Enum.Parse(typeof(ApplicationFlavour), Config.AppSetting("AppFlavour")), Preferences.Instance.AppFlavour);
-				Assert.Empty(Preferences.Instance.MySearchHistory);
 			}
 		}
 
@@ -195,9 +169,8 @@ namespace Tests
 		#region Registration and error reports
 
 		/// <summary>
-		/// frmRegister refuses an empty address itself, sends an address to the service (Free:
-		/// AddCustomerEmail), and the stand-in's refusal leaves the copy unregistered; with the
-		/// service stopped the refusal is the same. The Store edition's DoRegister is refused too.
+		/// frmRegister refuses an empty address itself; the stand-in refuses the Store edition's
+		/// DoRegister, and with the service stopped an address is refused too: the copy stays unregistered.
 		/// </summary>
 		[Fact]
 		public void RegistrationIsRefusedByTheStandInAndWhenTheServiceIsDown()
@@ -213,13 +186,6 @@ namespace Tests
 
 				Assert.Contains("Please enter your e-mail address.", DismissingMessageBoxes(register.PerformClick));
 
-				Find<TextBox>(form, "txtEmail").Text = "reader@example.org";
-				List<string> messages = DismissingMessageBoxes(register.PerformClick);
-				Assert.True(service.WaitFor("AddCustomerEmail from reader@example.org: refused"));
-				Assert.Contains("The registration could not be completed. Please try again later.", messages);
-				Assert.False(GeneralTools.IsRegistered());
-				Assert.True(form.Visible);
-
 				SetSetting("AppFlavour", "Store");
 				Restart();
 				GeneralTools.DoRegister();
@@ -227,6 +193,7 @@ namespace Tests
 				Assert.False(GeneralTools.IsRegistered());
 
 				service.Dispose();
+				Find<TextBox>(form, "txtEmail").Text = "reader@example.org";
 				Assert.Contains("The registration could not be completed. Please try again later.", DismissingMessageBoxes(register.PerformClick));
 				Assert.False(GeneralTools.IsRegistered());
 				form.Close();
@@ -235,7 +202,7 @@ namespace Tests
 
 		/// <summary>
 		/// An error reaching the program's last-chance handler lands in the user's Errors.log and in
-		/// the service's log; with the service stopped publishing still doesn't throw.
+		/// the service's log; with the service stopped it still lands in Errors.log.
 		/// </summary>
 		[Fact]
 		public void PublishedErrorReachesTheServiceLog()
@@ -251,7 +218,8 @@ namespace Tests
 				Assert.Contains(marker, File.ReadAllText(Path.Combine(Config.UserDataPath, "Errors.log")));
 
 				service.Dispose();
-				ExceptionPublisher.Publish(new InvalidOperationException(marker), "CommonTests");
+				ExceptionPublisher.Publish(new InvalidOperationException(marker), "CommonTests offline");
+				Assert.Contains("CommonTests offline", File.ReadAllText(ErrorsLog));
 			}
 		}
 

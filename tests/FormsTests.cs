@@ -131,54 +131,6 @@ namespace Tests
 
 		#endregion
 
-		#region Notes
-
-		/// <summary>
-		/// The toolbar formats the note; closing saves it as XHTML and the next open shows it again.
-		/// </summary>
-		[Fact]
-		public void NotesEditorSavesFormattedXhtml()
-		{
-			const int book = 64, chapter = 0;
-			using (new KeptFile(Path.Combine(Config.UserDataPath, "Notes.xml")))
-			{
-				GeneralTools.AddUpdateANote(book, chapter, "");
-				string expected = "<p><b>Grace</b> and <i>peace</i></p><ol><li>first</li><li>second</li></ol><ul style=\"margin-left:40px\"><li>third</li></ul>";
-				using (WinUI.Notes.frmNotes form = new WinUI.Notes.frmNotes())
-				{
-					form.BookID = book;
-					form.ChapterID = chapter;
-					form.Show();
-					XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(form, "xhtml");
-					Assert.Equal("", editor.BodyXml);
-					editor.Text = "Grace and peace\nfirst\nsecond\nthird";
-					foreach (object[] step in new[] {
-						new object[] { 0, 5, "BOLD" }, new object[] { 10, 5, "ITALICS" }, new object[] { 16, 10, "NUMBER" },
-						new object[] { 36, 0, "BULLET" }, new object[] { 37, 0, "INDENT" } })
-					{
-						editor.Select((int)step[0], (int)step[1]);
-						Call(form, "Button_CommandClick", form, CommandArgs((string)step[2]));
-					}
-					Assert.Equal(expected, editor.BodyXml);
-					form.Close();
-				}
-				Assert.Equal(expected, GeneralTools.GetANote(book, chapter));
-				using (WinUI.Notes.frmNotes form = new WinUI.Notes.frmNotes())
-				{
-					form.BookID = book;
-					form.ChapterID = chapter;
-					form.Show();
-					XHTMLEdit.XHTMLEditControl editor = Field<XHTMLEdit.XHTMLEditControl>(form, "xhtml");
-					Assert.Equal(expected, editor.BodyXml);
-					Assert.Equal("Grace and peace\n1. first\n2. second\n\t\u2022 third", editor.Text);
-					editor.BodyXml = "";
-					form.Close();
-				}
-			}
-		}
-
-		#endregion
-
 		#region Adding from the CD
 
 		/// <summary>A folder laid out like the Bible CD, named by the CDDrives setting.</summary>

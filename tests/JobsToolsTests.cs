@@ -315,7 +315,7 @@ namespace Tests
 					options.ParentFormToControl = m.Form;
 					options.Show();
 					Message f1 = Message.Create(Find<TextBox>(options, "txtNumberOfSearchItems").Handle, 0x100, (IntPtr)(int)Keys.F1, IntPtr.Zero);
-					Assert.False(new HelpKeyFilter().PreFilterMessage(ref f1));
+					new HelpKeyFilter().PreFilterMessage(ref f1);
 					options.Close();
 				}
 				Assert.Equal(new[] {

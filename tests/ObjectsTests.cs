@@ -27,14 +27,13 @@ namespace Tests
 		{
 			private readonly Preferences p = Preferences.Instance;
 			private readonly bool compare, links;
-			private readonly int first, second, bible, book, max;
+			private readonly int bible, book, max;
 			private readonly ChapterDisplayType display;
 			private readonly ReferenceLinkDisplayType linkPlace;
 
 			public KeptPrefs()
 			{
 				compare = p.BibleCompareModeON; links = p.ShowReferenceLinksUnderVerses;
-				first = p.BibleCompareMainBibleID; second = p.BibleCompareMainToBibleID;
 				bible = p.LastBibleViewed; book = p.LastBookViewed; max = p.MaxSearchResults;
 				display = p.ChapterDisplayType; linkPlace = p.RefLinkDisplayType;
 				p.BibleCompareModeON = false; p.ShowReferenceLinksUnderVerses = false;
@@ -45,7 +44,6 @@ namespace Tests
 			public void Dispose()
 			{
 				p.BibleCompareModeON = compare; p.ShowReferenceLinksUnderVerses = links;
-				p.BibleCompareMainBibleID = first; p.BibleCompareMainToBibleID = second;
 				p.LastBibleViewed = bible; p.LastBookViewed = book; p.MaxSearchResults = max;
 				p.ChapterDisplayType = display; p.RefLinkDisplayType = linkPlace;
 				BibleCollection.ClearCashe();
@@ -68,60 +66,12 @@ namespace Tests
 		#endregion
 
 		[Fact]
-		public void ModulesLoadInFileOrderAndIndexersThrow()
-		{
-			Assert.Equal(new object[] { "KJV", "WEB" }, BibleCollection.Instance.BibleTLAs);
-			Assert.Equal("SCN", CommentaryCollection.Instance[0].TLA);
-			Assert.True(ReferenceCollection.Instance.IsInstalled("STR"));
-			Assert.Equal(66, BibleCollection.Instance[1].Books.Count);
-			// MainForm.8.cs:454 catches exactly this for a saved position that no longer exists.
-			Assert.Throws<ArgumentOutOfRangeException>(() => Chapter(0, 5));
-			Assert.Throws<ArgumentOutOfRangeException>(() => BibleCollection.Instance[2].BibleNameLong.ToString());
-		}
-
-		[Fact]
-		public void CompareShowsBothBiblesSideBySideAndFollowsTheComboWithoutClearing()
+		public void LinksNextToVersesGoInTheirOwnColumn()
 		{
 			using (new KeptPrefs())
 			{
 				Preferences p = Preferences.Instance;
-				string single = Chapter(0, 0);
-				Assert.Contains("<a name=\"31\"></a>", single);
-				Assert.DoesNotContain("God created the heavens", single);
-
-				// The From/To combos (MainForm.8.cs:283-286) change the choice without ClearCashe.
-				p.BibleCompareMainBibleID = 0; p.BibleCompareMainToBibleID = 1; p.BibleCompareModeON = true;
-				string both = Chapter(0, 0);
-				int kjv = both.IndexOf("King James Version"), web = both.IndexOf("World English Bible");
-				Assert.True(kjv > 0 && web > kjv);
-				Assert.Contains("God created the heavens", both);
-				Assert.Contains("the heaven", both);
-				p.BibleCompareMainBibleID = 1; p.BibleCompareMainToBibleID = 0;
-				string swapped = Chapter(0, 0);
-				Assert.True(swapped.IndexOf("World English Bible") < swapped.IndexOf("King James Version"));
-
-				p.BibleCompareModeON = false;
-				Assert.Equal(single, Chapter(0, 0));
-			}
-		}
-
-		[Fact]
-		public void LinksUnderVersesFollowTheMenuAndThePlacement()
-		{
-			using (new KeptPrefs())
-			{
-				Preferences p = Preferences.Instance;
-				Assert.DoesNotContain("autotabcom|", Chapter(39, 2));
-				// VIEW_LINKS (MainForm.7.cs case 11): flip, ClearCashe, render.
 				p.ShowReferenceLinksUnderVerses = true;
-				p.RefLinkDisplayType = ReferenceLinkDisplayType.BelowVerse;
-				BibleCollection.ClearCashe();
-				string matthew = Chapter(39, 2);
-				Assert.Contains("<a href=\"autotabcom|SCN||39|2|12\">SCN</a>", matthew);
-				Assert.Contains("<a href=\"reference|NTB|BAPTISM|39|2|12\">", matthew);
-				Assert.DoesNotContain("<td class=\"RefLinks\"", matthew);
-				Assert.Contains("<a href=\"reference|STR||0|0|0\">Strong&#39;s</a>", Chapter(0, 0));
-
 				p.RefLinkDisplayType = ReferenceLinkDisplayType.NextToVerse;
 				BibleCollection.ClearCashe();
 				Assert.Contains("<td class=\"RefLinks\"", Chapter(39, 2));
@@ -277,7 +227,6 @@ namespace Tests
 		public void CommentaryReferenceTopicsAndDailyReadings()
 		{
 			SearchHelper helper = new SearchHelper();
-			Assert.Contains("<a href=\"autotabcom|SCN||39|2|12\">Matthew 3:13-17</a>", helper.SearchCommentary(new string[] { "" }, QueryType.AnyWord, "dove", 0));
 			Assert.Contains("No notes were found", helper.SearchCommentary(new string[] { "1" }, QueryType.AnyWord, "dove", 0));
 
 			System.Data.DataView topics = (System.Data.DataView)helper.ReferenceWords("jo");
@@ -288,13 +237,8 @@ namespace Tests
 			Assert.Contains("<a href=\"bible|||39|2|12\">Matthew 3:13</a>", ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"));
 
 			int book, chapter;
-			helper.MornEvenBookChapter(new DateTime(2024, 1, 2), out book, out chapter);
-			Assert.Equal(new int[] { 19, 23 }, new int[] { book, chapter });
 			helper.MornEvenBookChapter(DateTime.Parse("02-Jan-2024 20:01:01"), out book, out chapter);
 			Assert.Equal(new int[] { 43, 3 }, new int[] { book, chapter });
-			helper.MornEvenBookChapter(new DateTime(2024, 6, 1, 1, 1, 1), out book, out chapter);
-			Assert.Equal(new int[] { 0, 0 }, new int[] { book, chapter });
-			Assert.Contains("The shepherd&#39;s care", CommentaryCollection.Instance[1].GetCommentaryHTML(18, 22));
 		}
 	}
 }

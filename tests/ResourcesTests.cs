@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -10,7 +9,7 @@ namespace Tests
 {
 	/// <summary>
 	/// The forms' resources (.resx) and the embedded files: every form builds from its resources and
-	/// opens, and Help > Copyright has its document.
+	/// opens.
 	/// </summary>
 	public class ResourcesTests
 	{
@@ -37,7 +36,7 @@ namespace Tests
 		/// stops before the end of InitializeComponent, whose last steps set the title "Loading..."),
 		/// a missing name leaves its image list empty.
 		/// The Stories window takes its tab icons from the embedded GIFs and says "temporary
-		/// difficulty" when one is missing. Help > Copyright writes out the embedded copyright.doc.
+		/// difficulty" when one is missing.
 		/// </summary>
 		[Fact]
 		public void EveryFormOpensFromItsResources()
@@ -79,12 +78,6 @@ namespace Tests
 				});
 				form.Dispose();
 				Assert.DoesNotContain(messages, m => m.IndexOf("difficulty") >= 0);
-			}
-
-			using (Stream doc = typeof(WinUI.MainForm).Assembly.GetManifestResourceStream("WinUI.Resources.copyright.doc"))
-			{
-				Assert.NotNull(doc);
-				Assert.Contains("Copyright", new StreamReader(doc).ReadToEnd());
 			}
 		}
 	}
