@@ -16,6 +16,7 @@ namespace Core.UserControls
 		private int bible;
 		private bool disableEvents;
 		private bool forcing;
+		private int[] pending;
 
 		/// <summary>Raised when the user picks a chapter, after Preferences holds the new position.</summary>
 		public event OnChapterSelectedHandler OnChapterSelected;
@@ -31,7 +32,8 @@ namespace Core.UserControls
 			Dock = DockStyle.Fill;
 			HideSelection = false;
 			Build();
-			ForceBookChapter(book, chapter);
+			// Selected once the start has run: scrolling before the window is shown, Mono waits on X events the splash's thread may take.
+			pending = new int[] { book, chapter };
 		}
 
 		#endregion
@@ -133,6 +135,16 @@ namespace Core.UserControls
 		#endregion
 
 		#region Events
+
+		/// <summary>Selects the chapter given to the constructor once the messages queued before it are handled.</summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (pending == null) return;
+			int[] p = pending;
+			pending = null;
+			BeginInvoke(new MethodInvoker(delegate { ForceBookChapter(p[0], p[1]); }));
+		}
 
 		/// <summary>A chapter picked: the position goes to Preferences, then OnChapterSelected; a book is opened.</summary>
 		protected override void OnAfterSelect(TreeViewEventArgs e)
