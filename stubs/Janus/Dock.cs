@@ -551,7 +551,7 @@ namespace Janus.Windows.UI.Dock
 				return;
 			if (p.Splitter.Parent != p.Parent)
 				p.Parent.Controls.Add(p.Splitter);
-			p.Parent.Controls.SetChildIndex(p.Splitter, p.Parent.Controls.GetChildIndex(p));
+			if (p.Parent.Controls.GetChildIndex(p.Splitter) > p.Parent.Controls.GetChildIndex(p)) p.Parent.Controls.SetChildIndex(p.Splitter, p.Parent.Controls.GetChildIndex(p));
 		}
 		#endregion
 
