@@ -195,6 +195,14 @@ namespace Janus.Windows.UI.Tab
 			base.OnLayout(e);
 		}
 
+		/// <summary>Keeps the pages at the tab's size, also while its layout is suspended.</summary>
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			foreach (UITabPage p in pages.List)
+				p.Bounds = DisplayRectangle;
+			base.OnSizeChanged(e);
+		}
+
 		internal void PageChanged() { Invalidate(); }
 		#endregion
 
