@@ -152,8 +152,8 @@ namespace Tests
 
 		/// <summary>
 		/// Picking a chapter in the Navigator shows it in every pane and puts it first in MyHistory,
-		/// which keeps its newest entries up to the setting; picking an entry returns there without
-		/// adding one; the history comes back on the next start.
+		/// which keeps its newest entries up to the setting; picking an entry returns there (in its
+		/// Bible's tab) without adding one; the history comes back on the next start.
 		/// </summary>
 		[Fact]
 		public void TreesNavigateAndKeepHistory()
@@ -175,7 +175,9 @@ namespace Tests
 
 				m.Field<UIPanelGroup>("pgNavigate").SelectedPanel = m.Field<UIPanel>("plHistory");
 				Application.DoEvents();
+				bible.SelectedIndex = 1;
 				history.SelectedNode = history.Nodes[1];
+				Assert.Equal(0, bible.SelectedIndex);
 				Assert.Equal(Chapter(39, 2), bible.HTMLCurrentHTMLText);
 				Assert.Equal("Chapter 3", navigator.SelectedNode.Text);
 				Assert.Equal("Matthew", navigator.SelectedNode.Parent.Text);

@@ -174,6 +174,10 @@ namespace WinUI
 
 		private void tvHistory_OnHistorySelected(Object source, OnHistorySelectedArgs e)
 		{
+			// The entry's Bible tab is shown, its change raising nothing (which would turn compare on).
+			this.thMain.DisableEvents = true;
+			this.thMain.SelectedIndex = this.pref.LastBibleViewed;
+			this.thMain.DisableEvents = false;
 			this.UpdateBibleComRefWithNavigationChange();
 		}
 
