@@ -43,8 +43,8 @@ namespace Tests
 
 		/// <summary>
 		/// A first start shows a tab per module, Genesis 1 and "Book N (Bible)"; bounds, docking layout,
-		/// position and searches are saved on File > Exit and shown by the next start. Both starts
-		/// reach the end of MainForm_Load (no error logged).
+		/// position (also selected in the book tree) and searches are saved on File > Exit and shown by
+		/// the next start. Both starts reach the end of MainForm_Load (no error logged).
 		/// </summary>
 		[Fact]
 		public void StartShowsTheSavedStateAndCloseKeepsIt()
@@ -86,6 +86,7 @@ namespace Tests
 					second.Add(f.Text);
 					second.Add(Field<HTMLTab>(f, "thMain").HTMLCurrentHTMLText);
 					second.Add(Field<HTMLTab>(f, "thSearch").TabPages.Count + " " + Field<HTMLTab>(f, "thSearch").HTMLCurrentPlainText);
+					second.Add(Field<BibleTree>(f, "tvNavigate").SelectedNode.FullPath);
 				});
 				Assert.False(File.Exists(ErrorsLog));
 				Assert.Equal(new System.Drawing.Rectangle(50, 60, 900, 700).ToString(), second[0]);
@@ -94,6 +95,7 @@ namespace Tests
 				Assert.Equal(Chapter(0, 42, 2), second[3]);
 				Assert.StartsWith("1 ", second[4]);
 				Assert.Contains("John 3:1", second[4]);
+				Assert.Equal("John\\Chapter 3", second[5]);
 			}
 		}
 
