@@ -311,9 +311,8 @@ namespace Janus.Windows.UI.CommandBars
 		/// <summary>Hosts a command's control at the control's width.</summary>
 		private class HostItem : ToolStripControlHost
 		{
-			private readonly int width;
-			public HostItem(Control c) : base(c) { width = c.Width; }
-			public override Size GetPreferredSize(Size constrainingSize) { return new Size(width, Control.Height); }
+			public HostItem(Control c) : base(c) { }
+			public override Size GetPreferredSize(Size constrainingSize) { return Control.Size; }
 		}
 
 		private readonly List<ItemRef> items = new List<ItemRef>();
