@@ -155,7 +155,7 @@ namespace Tests
 					verse.Text = "16";
 					return DismissingMessageBoxes(delegate { m.Menu("GO_GO"); });
 				};
-				Assert.Empty(go("John", "3"));
+				Assert.Empty(go("joh", "3"));
 				Assert.Equal(Chapter(0, 42, 2), m.Pane("thMain").HTMLCurrentHTMLText);
 				Assert.StartsWith("John 3 ", m.Form.Text);
 				chapter.Text = "1";
@@ -170,7 +170,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>A reference link opens the entry; an "autotabcom" link switches the commentary tab.</summary>
+		/// <summary>A reference link opens the entry; an "autotabcom" link switches the commentary tab, its hover shows the verse.</summary>
 		[Fact]
 		public void ReferenceAndCommentaryLinksOpenTheirPanes()
 		{
@@ -183,7 +183,10 @@ namespace Tests
 				Assert.Equal("NTB", reference.HTMLCurrentTabPage.Text);
 				Assert.Equal(ReferenceCollection.Instance[reference.SelectedIndex].GetReferenceHTMLByUniqueID("BAPTISM"), reference.HTMLCurrentHTMLText);
 
-				View(bible).InvokeClick(View(bible).Links.First(l => l.Href == "autotabcom|SCN||39|2|12"));
+				HtmlLink scn = View(bible).Links.First(l => l.Href == "autotabcom|SCN||39|2|12");
+				View(bible).InvokeHover(scn);
+				Assert.StartsWith("Matthew 3:13 ", m.Field<Control>("popup").Controls[0].Text);
+				View(bible).InvokeClick(scn);
 				Assert.Equal("SCN", commentary.HTMLCurrentTabPage.Text);
 				Assert.Equal(CommentaryCollection.Instance[commentary.SelectedIndex].GetCommentaryHTML(39, 2), commentary.HTMLCurrentHTMLText);
 				m.Menu("VIEW_LINKS");
@@ -384,11 +387,14 @@ namespace Tests
 				Find<ComboBox>(form, "cboGroups").SelectedIndex = 4;
 				Find<ComboBox>(form, "cboSearchBibleText").Text = "In the beginning";
 				Find<Button>(form, "btnSearchBible").PerformClick();
-				form.Close();
 				string html = Preferences.Instance.MySearchHistory[0].Html;
 				Assert.True(html.Contains("John 1:1") && !html.Contains("Genesis"));
-				foreach (Form done in Application.OpenForms.OfType<WinUI.Help.MSNForm>().ToList()) done.Close();
 				Assert.Equal(html, m.Pane("thSearch").HTMLCurrentHTMLText);
+				Find<ComboBox>(form, "cboGroups").SelectedIndex = 5;
+				Find<Button>(form, "btnSearchBible").PerformClick();
+				Assert.Contains("No verses were found", m.Pane("thSearch").HTMLCurrentHTMLText);
+				form.Close();
+				foreach (Form done in Application.OpenForms.OfType<WinUI.Help.MSNForm>().ToList()) done.Close();
 
 				m.Field<UIComboBox>("cboSearchControl").Text = "Nicodemus";
 				m.Command("cbSearch_CommandClick", "SEARCH_POWER");
@@ -400,6 +406,7 @@ namespace Tests
 					Find<Button>(f, "btnSearchCommentary").PerformClick();
 				}, loaded);
 				Assert.Contains("autotabcom|SCN||39|2|12", m.Pane("thSearch").HTMLCurrentHTMLText);
+				Assert.Contains("See also Mark 1:9-11, Luke 3:21-22 and John 1:32-34.", m.Pane("thSearch").HTMLCurrentHTMLText);
 
 				WithDialog<frmSearch>(delegate { m.Command("cbRef_CommandClick", "REF_SEARCH"); }, delegate(frmSearch f)
 				{

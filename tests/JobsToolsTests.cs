@@ -156,7 +156,7 @@ namespace Tests
 
 		#region Tools
 
-		/// <summary>The Gospel stories toolbar copies, opens in Word, mails and prints the chosen gospel.</summary>
+		/// <summary>The Gospel stories toolbar copies, opens in Word, mails and prints the chosen gospel; F1 opens help.</summary>
 		[Fact]
 		public void GospelStoriesToolbarCopiesOpensInWordMailsAndPrints()
 		{
@@ -175,7 +175,10 @@ namespace Tests
 					Assert.Equal(text, Clipboard.GetText());
 					Command(stories, "cbToolbar_CommandClick", "Word");
 					Command(stories, "cbToolbar_CommandClick", "Email");
-					string[] opened = xdg.Opened(2);
+					Message f1 = Message.Create(tabs.Handle, 0x100, (IntPtr)(int)Keys.F1, IntPtr.Zero);
+					new HelpKeyFilter().PreFilterMessage(ref f1);
+					string[] opened = xdg.Opened(3);
+					Assert.EndsWith("#topic1", opened[2]);
 					Assert.Equal(text, File.ReadAllText(opened[0]));
 					Assert.StartsWith("mailto:?body=The%20Word%20became%20flesh", opened[1]);
 					Assert.Contains(Uri.EscapeDataString("In the beginning was the Word"), opened[1]);

@@ -239,7 +239,7 @@ namespace Tests
 			using (Form host = new Form())
 			{
 				SearchHelper helper = new SearchHelper();
-				string[] all = { "" };
+				string[] all = null;
 				Func<string, int> hits = html => Count(html, "<a href=\"bible|||");
 				// The search bar (MainForm.8.cs:525): every word.
 				string bar = helper.SearchBooks(QueryType.KeywordANDSearch2, "God loved", BibleCollection.Instance[0].BibleID);
@@ -277,7 +277,7 @@ namespace Tests
 		public void CommentaryReferenceTopicsAndDailyReadings()
 		{
 			SearchHelper helper = new SearchHelper();
-			Assert.Contains("<a href=\"autotabcom|SCN||39|2|12\">Matthew 3:13-17</a>", helper.SearchCommentary(new string[] { "" }, QueryType.AnyWord, "dove", 0));
+			Assert.Contains("<a href=\"autotabcom|SCN||39|2|12\">Matthew 3:13-17</a>", helper.SearchCommentary(null, QueryType.AnyWord, "dove", 0));
 			Assert.Contains("No notes were found", helper.SearchCommentary(new string[] { "1" }, QueryType.AnyWord, "dove", 0));
 
 			System.Data.DataView topics = (System.Data.DataView)helper.ReferenceWords("jo");

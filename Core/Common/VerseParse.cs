@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace Core.Common
 {
 	/// <summary>
-	/// Reads a verse reference such as "John+3:16" or "1 John 3:16-18" (short or long book name).
+	/// Reads a verse reference such as "John+3:16" or "1 John 3:16-18" (the beginning of a short or long book name).
 	/// Book and Chapter come out 0-based, Verse 1-based (it is the page anchor).
 	/// </summary>
 	public class VerseParse
@@ -65,7 +65,7 @@ namespace Core.Common
 			string[] longNames = Config.LongBookNames(Preferences.Instance.CurrentBibleLanguage);
 			for (int i = 0; i < shortNames.Length; i++)
 			{
-				if (string.Equals(name, shortNames[i], StringComparison.OrdinalIgnoreCase) || string.Equals(name, longNames[i], StringComparison.OrdinalIgnoreCase))
+				if (shortNames[i].StartsWith(name, StringComparison.OrdinalIgnoreCase) || longNames[i].StartsWith(name, StringComparison.OrdinalIgnoreCase))
 					return i;
 			}
 			return -1;

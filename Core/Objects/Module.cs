@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Xml;
 using Core.Common;
@@ -30,7 +31,7 @@ namespace Core.Objects
 		internal ModuleEntry(XmlElement body)
 		{
 			this.Body = body;
-			this.Text = body.InnerText;
+			this.Text = HttpUtility.HtmlDecode(Regex.Replace(Module.Html(body, ""), "<[^>]*>", ""));
 			foreach (XmlElement r in body.GetElementsByTagName("ref"))
 			{
 				int v = Module.Int(r, "v", 0) - 1;

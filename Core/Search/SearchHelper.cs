@@ -23,11 +23,11 @@ namespace Core.Search
 		/// </summary>
 		public string SearchBooks(QueryType type, string text, int bibleId)
 		{
-			return SearchBooks(new string[] { "" }, type, text, bibleId);
+			return SearchBooks(null, type, text, bibleId);
 		}
 
 		/// <summary>
-		/// Searches the chosen books (1-based numbers as text, {""} for all) of the Bible at that
+		/// Searches the chosen books (1-based numbers as text, null for all) of the Bible at that
 		/// index; at most Preferences.MaxSearchResults verses, as a page that starts with anchor "00".
 		/// </summary>
 		public string SearchBooks(string[] books, QueryType type, string text, int bibleIndex)
@@ -65,9 +65,8 @@ namespace Core.Search
 		private static bool[] Chosen(string[] books)
 		{
 			bool[] chosen = new bool[66];
-			foreach (string b in books)
-				for (int i = 0; i < 66; i++)
-					chosen[i] |= b == "" || b == (i + 1).ToString();
+			for (int i = 0; i < 66; i++)
+				chosen[i] = books == null || Array.IndexOf(books, (i + 1).ToString()) > -1;
 			return chosen;
 		}
 

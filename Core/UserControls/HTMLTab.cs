@@ -23,7 +23,7 @@ namespace Core.UserControls
 		/// <summary>Raised when a link of the program is clicked in a page.</summary>
 		public event OnClickHTMLLinkEventHandler OnClickLink;
 
-		/// <summary>Raised when the pointer enters a verse link (bible, commentary or autotabcom: its text) and leaves it ("").</summary>
+		/// <summary>Raised when the pointer enters a verse link (bible or commentary: its text; autotabcom: the verse it points at) and leaves it ("").</summary>
 		public event OnHoverEventHandler OnHover;
 
 		#endregion
@@ -147,7 +147,7 @@ namespace Core.UserControls
 		{
 			OnClickHTMLLinkEventArgs e = Decode(href);
 			bool verse = e != null && e.HTMLTabPageType != HTMLTabPageType.Reference;
-			if (OnHover != null) OnHover(this, new OnHoverEventArgs(verse ? text : ""));
+			if (OnHover != null) OnHover(this, new OnHoverEventArgs(!verse ? "" : e.HTMLTabPageType == HTMLTabPageType.AutoTabCOM ? Core.Objects.Module.VerseName(e.Book, e.Chapter, e.Verse, -1) : text));
 		}
 
 		/// <summary>

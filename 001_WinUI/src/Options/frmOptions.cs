@@ -1298,7 +1298,7 @@ namespace WinUI.Options
 			{
 				openFileDialog.FileName = Preferences.Instance.BackgroundImage;
 				// The folder is created if missing so that the dialog always opens there.
-				openFileDialog.InitialDirectory = Config.ApplicationPath + "\\backgrounds";
+				openFileDialog.InitialDirectory = Path.Combine(Config.ApplicationPath, "backgrounds");
 				if(!Directory.Exists(openFileDialog.InitialDirectory))
 					Directory.CreateDirectory(openFileDialog.InitialDirectory);
 				DialogResult result = openFileDialog.ShowDialog(this);

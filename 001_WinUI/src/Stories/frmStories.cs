@@ -478,6 +478,8 @@ namespace WinUI.Stories
 
 		private void frmStories_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
 		{
+			hlpevent.Handled = true;
+			WinUI.Help.Helper.OpenHelp(1);
 		}
 
 		private void cbToolbar_CommandClick(object sender, Janus.Windows.UI.CommandBars.CommandEventArgs e)
