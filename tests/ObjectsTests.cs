@@ -189,7 +189,7 @@ namespace Tests
 			using (Form host = new Form())
 			{
 				SearchHelper helper = new SearchHelper();
-				string[] all = { "" };
+				string[] all = null;
 				Func<string, int> hits = html => Count(html, "<a href=\"bible|||");
 				// The search bar (MainForm.8.cs:525): every word.
 				string bar = helper.SearchBooks(QueryType.KeywordANDSearch2, "God loved", BibleCollection.Instance[0].BibleID);
