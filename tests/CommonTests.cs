@@ -55,7 +55,7 @@ namespace Tests
 
 		/// <summary>
 		/// A first start (no file) gives settings the main window can use: a bounds string of four
-		/// integers and the edition of WinUI.exe.config.
+		/// integers and the build's edition, Bible.
 		/// </summary>
 		[Fact]
 		public void FirstStartDefaultsAreUsable()
@@ -65,7 +65,7 @@ namespace Tests
 				File.Delete(Path.Combine(Config.UserDataPath, "Preferences.xml"));
 				Restart();
 				Assert.All(Preferences.Instance.MainFormTopLeftWidthHeight.Split(','), s => int.Parse(s));
-				Assert.Equal((ApplicationFlavour)Enum.Parse(typeof(ApplicationFlavour), Config.AppSetting("AppFlavour")), Preferences.Instance.AppFlavour);
+				Assert.Equal(ApplicationFlavour.Bible, Preferences.Instance.AppFlavour);
 				Assert.Empty(Preferences.Instance.MySearchHistory);
 			}
 		}
@@ -83,7 +83,7 @@ namespace Tests
 				try
 				{
 					MainForm.ss.Close(null);
-					main.Show();
+					DismissingMessageBoxes(main.Show, PassGate);
 					Preferences p = Preferences.Instance;
 					p.MySearchHistoryItemsToRemember = 10;
 					p.ShowYellowHoverPopups = true;
@@ -206,8 +206,7 @@ namespace Tests
 			using (StandInService service = new StandInService())
 			using (frmRegister form = new frmRegister())
 			{
-				SetSetting("AppFlavour", "Free");
-				Restart();
+				Edition(ApplicationFlavour.Free);
 				form.Show();
 				Button register = Find<Button>(form, "btnRegister");
 
@@ -220,8 +219,7 @@ namespace Tests
 				Assert.False(GeneralTools.IsRegistered());
 				Assert.True(form.Visible);
 
-				SetSetting("AppFlavour", "Store");
-				Restart();
+				Edition(ApplicationFlavour.Store);
 				GeneralTools.DoRegister();
 				Assert.True(service.WaitFor("AddCustomerCD from : refused"));
 				Assert.False(GeneralTools.IsRegistered());

@@ -98,38 +98,64 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Free and Bible copies ask to register at start (Bible also shows the trial); the stand-in
-		/// customer service refuses the address, so the copy stays unregistered. BiblePro asks nothing.
+		/// The build's edition, Bible, asks to register at the first start, the stand-in customer
+		/// service refuses the address, and the trial (30 days from the first start) shows at each
+		/// start; Free, set by the test's own call, asks to register at each start.
 		/// </summary>
 		[Fact]
-		public void FreeAndBibleEditionsAskToRegisterAndTheServiceRefuses()
+		public void TheEditionAsksToRegisterOnceShowsTheTrialAndTheServiceRefuses()
 		{
-			string doneOnce = Path.Combine(Config.UserDataPath, "DoneOnce.xml"), trial = Path.Combine(Config.UserDataPath, "Trial.xml");
 			using (new KeptState())
-			using (new KeptFile(doneOnce))
-			using (new KeptFile(trial))
+			using (new KeptFile(DoneOncePath))
+			using (new KeptFile(TrialPath))
 			using (StandInService service = new StandInService())
 			{
-				File.Delete(doneOnce);
-				File.Delete(trial);
-				SetSetting("AppFlavour", "Free");
+				File.Delete(DoneOncePath);
+				File.Delete(TrialPath);
 				Restart();
+				string days = null;
 				List<string> seen = RunMain(f => { }, delegate(Form d)
 				{
-					Find<TextBox>(d, "txtEmail").Text = "reader@example.org";
-					Find<Button>(d, "btnRegister").PerformClick();
+					if (d is frmTrialPeriod)
+						days = Find<Label>(d, "lblDays").Text;
+					else
+					{
+						Find<TextBox>(d, "txtEmail").Text = "reader@example.org";
+						Find<Button>(d, "btnRegister").PerformClick();
+					}
 				});
-				Assert.Equal("frmRegister", seen[0]);
+				Assert.Equal(new[] { "frmRegister", "frmTrialPeriod" }, seen.Where(t => t.StartsWith("frm")));
 				Assert.Contains("The registration could not be completed. Please try again later.", seen);
-				Assert.True(service.WaitFor("AddCustomerEmail from reader@example.org: refused"));
+				Assert.True(service.WaitFor("AddCustomerTrial from reader@example.org: refused"));
+				Assert.StartsWith("You have 30 day(s) left", days);
 				Assert.False(GeneralTools.IsRegistered());
 
-				SetSetting("AppFlavour", "Bible");
 				Restart();
-				Assert.Equal(new[] { "frmRegister", "frmTrialPeriod" }, RunMain(f => { }).Where(t => t.StartsWith("frm")));
-				SetSetting("AppFlavour", "BiblePro");
+				Assert.Equal(new[] { "frmTrialPeriod" }, RunMain(f => { }).Where(t => t.StartsWith("frm")));
 				Restart();
-				Assert.DoesNotContain(RunMain(f => { }), t => t.StartsWith("frm"));
+				Edition(ApplicationFlavour.Free);
+				Assert.Equal(new[] { "frmRegister" }, RunMain(f => { }).Where(t => t.StartsWith("frm")));
+			}
+		}
+
+		/// <summary>
+		/// A Trial.xml that can't be read is a trial that is over: closing the dialog ends the program
+		/// (Main returns without the main window, nothing logged).
+		/// </summary>
+		[Fact]
+		public void AnUnreadableTrialEndsTheProgram()
+		{
+			using (new KeptState())
+			using (new KeptFile(TrialPath))
+			using (new KeptFile(ErrorsLog))
+			{
+				File.WriteAllText(TrialPath, "<Trial FirstStart=");
+				File.Delete(ErrorsLog);
+				Restart();
+				string days = null;
+				Assert.Contains("frmTrialPeriod", RunMain(null, delegate(Form d) { if (d is frmTrialPeriod) days = Find<Label>(d, "lblDays").Text; }));
+				Assert.StartsWith("Your trial period is over.", days);
+				Assert.False(File.Exists(ErrorsLog));
 			}
 		}
 

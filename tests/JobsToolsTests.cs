@@ -254,13 +254,14 @@ namespace Tests
 
 		#region Web, help and error reports
 
-		/// <summary>Listen and the web items hand the right addresses to the desktop (the shipped BiblePro edition's).</summary>
+		/// <summary>Listen and the web items hand the right addresses to the desktop (the web items in the Pro edition, set by the test).</summary>
 		[Fact]
 		public void ListenAndWebItemsOpenTheirAddresses()
 		{
 			using (MainWindow m = new MainWindow(42, 2))
 			using (FakeXdgOpen xdg = new FakeXdgOpen())
 			{
+				Edition(ApplicationFlavour.Pro);
 				string[] keys = { "TOOLS_LISTEN", "ADDBOOKS_NIV", "ADDBOOKS_FREECD", "HELP_WEBSITE", "HELP_WEBVERSION", "HELP_WHATONCD", "HELP_GETCD", "HELP_DONATE" };
 				foreach (string key in keys)
 				{
@@ -303,7 +304,7 @@ namespace Tests
 					f.Close();
 				});
 				Assert.Equal(new[] { "About", "Check for Updates" }, shown);
-				Assert.Equal("BiblePro", edition);
+				Assert.Equal("Bible", edition);
 
 				m.Command("cbMainForm_CommandClick", "HELP_VIDEOS");
 				Form videos = Application.OpenForms.OfType<WinUI.Help.frmHelp>().Single();

@@ -68,6 +68,12 @@ namespace Tests
 
 		#region Reflection
 
+		/// <summary>The test's own call that sets another edition than the build's (Bible) until the next Restart.</summary>
+		public static void Edition(ApplicationFlavour edition)
+		{
+			typeof(Preferences).GetProperty("AppFlavour").SetValue(Preferences.Instance, edition);
+		}
+
 		/// <summary>A private instance field of a form or control.</summary>
 		public static T Field<T>(object target, string name)
 		{
@@ -161,9 +167,24 @@ namespace Tests
 			return texts;
 		}
 
+		/// <summary>
+		/// What a user does at the start's gate: the trial dialog's Continue while the trial lasts; any
+		/// other dialog (the register dialog, an ended trial) is left for the caller to close (true).
+		/// </summary>
+		public static bool PassGate(Form dialog)
+		{
+			Button go = dialog is frmTrialPeriod ? Find<Button>(dialog, "btnContinue") : null;
+			if (go == null || !go.Visible) return true;
+			go.PerformClick();
+			return false;
+		}
+
 		#endregion
 
 		#region Main window
+
+		/// <summary>The "done once" keys and the trial's first start.</summary>
+		public static readonly string DoneOncePath = Path.Combine(Config.UserDataPath, "DoneOnce.xml"), TrialPath = Path.Combine(Config.UserDataPath, "Trial.xml");
 
 		/// <summary>The user's error log (ExceptionPublisher).</summary>
 		public static string ErrorsLog
@@ -172,10 +193,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Runs MainForm.Main as a start does. Each dialog that opens over it is given to onDialog
-		/// and closed; once the window is up with none, whenShown runs on it (exceptions there
-		/// reach the program's own handler, so it only records) and File > Exit closes it. Returns
-		/// the dialogs' type names and the texts of the message boxes, which are closed too.
+		/// Runs MainForm.Main as a start does. Each dialog that opens over it is given to onDialog,
+		/// then to PassGate and closed; once the window is up with none, whenShown runs on it
+		/// (exceptions there reach the program's own handler, so it only records) and File > Exit
+		/// closes it; without whenShown the window must not come up. Returns the dialogs' type
+		/// names and the texts of the message boxes, which are closed too.
 		/// The splash is closed as soon as it is up: its second UI thread and the test's share
 		/// Mono's X connection and can stall each other.
 		/// </summary>
@@ -200,7 +222,7 @@ namespace Tests
 					{
 						seen.Add(dialog.GetType().Name);
 						if (onDialog != null) onDialog(dialog);
-						dialog.Close();
+						if (PassGate(dialog)) dialog.Close();
 						return;
 					}
 					// The title "Book N (Bible)" is set in the finally of MainForm_Load (before it, the
@@ -208,7 +230,7 @@ namespace Tests
 					MainForm main = open.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.Text != "Loading..." && f.Text != "EvbeLix.example");
 					if (done || main == null || open.Any(f => f.Modal && f.Visible)) return;
 					done = true;
-					whenShown(main);
+					if (whenShown != null) whenShown(main);
 					Command(main, "cbMainForm_CommandClick", "FILE_EXIT");
 				}
 				finally { busy = false; }
@@ -219,7 +241,7 @@ namespace Tests
 				seen.AddRange(DismissingMessageBoxes(delegate { typeof(MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }));
 			}
 			finally { timer.Stop(); timer.Dispose(); }
-			Assert.True(done, "the main window did not come up");
+			Assert.True(done == (whenShown != null), done ? "the main window came up" : "the main window did not come up");
 			return seen;
 		}
 
@@ -256,7 +278,7 @@ namespace Tests
 			p.MyHistory.Clear();
 			Form = new MainForm();
 			MainForm.ss.Close(null);
-			Form.Show();
+			TestSupport.DismissingMessageBoxes(Form.Show, TestSupport.PassGate);
 			Application.DoEvents();
 		}
 

@@ -114,7 +114,7 @@ namespace WinUI
 		private void frmAbout_Load(object sender, System.EventArgs e)
 		{
 			// The edition is the program's name as the user bought it (BiblePro, Bible, ...).
-			this.lblName.Text = Config.AppSetting("AppFlavour");
+			this.lblName.Text = Preferences.Instance.AppFlavour.ToString();
 			this.lblVersion.Text = "Version " + Application.ProductVersion;
 			object[] copyright = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
 			this.lblCopyright.Text = copyright.Length > 0 ? ((AssemblyCopyrightAttribute)copyright[0]).Copyright : "Copyright \u00a9 the authors. All rights reserved.";

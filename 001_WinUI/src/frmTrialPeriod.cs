@@ -27,7 +27,8 @@ namespace WinUI
 		public frmTrialPeriod()
 		{
 			InitializeComponent();
-			daysLeft = TrialDays - (int)(DateTime.Today - FirstStart()).TotalDays;
+			DateTime first = FirstStart();
+			daysLeft = first > DateTime.Today ? 0 : TrialDays - (int)(DateTime.Today - first).TotalDays;
 			if (daysLeft > 0)
 			{
 				lblDays.Text = string.Format("You have {0} day(s) left to try this program. Register now to keep using it.", daysLeft);
@@ -113,12 +114,13 @@ namespace WinUI
 		}
 
 		/// <summary>
-		/// Ends the program when the trial is over and the copy is still unregistered.
+		/// Ends the program when the trial is over and the copy is still unregistered, once the main
+		/// window's Load has finished (an exit inside it leaves Mono's Application.Run waiting).
 		/// </summary>
 		private void frmTrialPeriod_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			if (daysLeft <= 0 && !GeneralTools.IsRegistered())
-				Application.Exit();
+				Owner.Shown += delegate { Application.Exit(); };
 		}
 
 		#endregion
@@ -126,7 +128,8 @@ namespace WinUI
 		#region Helpers
 
 		/// <summary>
-		/// The date of the first start, recorded the first time it is asked.
+		/// The date of the first start, recorded the first time it is asked; a record that can't be
+		/// read gives DateTime.MaxValue, a trial that is over.
 		/// </summary>
 		private static DateTime FirstStart()
 		{
@@ -134,8 +137,15 @@ namespace WinUI
 			XmlDocument doc = new XmlDocument();
 			if (File.Exists(path))
 			{
-				doc.Load(path);
-				return XmlConvert.ToDateTime(doc.DocumentElement.GetAttribute("FirstStart"), "yyyy-MM-dd");
+				try
+				{
+					doc.Load(path);
+					return XmlConvert.ToDateTime(doc.DocumentElement.GetAttribute("FirstStart"), "yyyy-MM-dd");
+				}
+				catch (Exception)
+				{
+					return DateTime.MaxValue;
+				}
 			}
 			XmlElement root = (XmlElement)doc.AppendChild(doc.CreateElement("Trial"));
 			root.SetAttribute("FirstStart", DateTime.Today.ToString("yyyy-MM-dd"));

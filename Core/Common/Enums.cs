@@ -3,7 +3,7 @@ namespace Core.Common
 	#region Editions
 
 	/// <summary>
-	/// The edition of the program, read from the AppFlavour setting of WinUI.exe.config. It decides
+	/// The edition of the program, fixed in the build (Preferences.AppFlavour). It decides
 	/// the registration and trial dialogs, the CD offers, the web addresses and the splash picture.
 	/// </summary>
 	public enum ApplicationFlavour
@@ -17,8 +17,7 @@ namespace Core.Common
 		BibleWorld,
 		BibleWorkbench,
 		FreeForDVD,
-		/// <summary>The web and CD menu items read the BiblePro edition under this name.</summary>
-		Pro = BiblePro
+		Pro
 	}
 
 	#endregion

@@ -27,7 +27,7 @@ namespace Core.Common
 			}
 			try
 			{
-				GeneralTools.CallCustomerService("ReportError", GeneralTools.RegistrationValue("Email"), text, Application.ProductVersion, Config.AppSetting("AppFlavour"));
+				GeneralTools.CallCustomerService("ReportError", GeneralTools.RegistrationValue("Email"), text, Application.ProductVersion, Preferences.Instance.AppFlavour.ToString());
 			}
 			catch
 			{

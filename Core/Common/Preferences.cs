@@ -31,7 +31,7 @@ namespace Core.Common
 
 		private Preferences()
 		{
-			AppFlavour = ApplicationFlavour.BiblePro;
+			AppFlavour = ApplicationFlavour.Bible;
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace Core.Common
 		#region Edition
 
 		/// <summary>
-		/// The edition, from the AppFlavour setting of WinUI.exe.config.
+		/// The edition: this build is the trial edition, Bible. Other editions are other builds.
 		/// </summary>
 		public ApplicationFlavour AppFlavour { get; private set; }
 
@@ -280,9 +280,6 @@ namespace Core.Common
 
 		private void Load()
 		{
-			ApplicationFlavour flavour;
-			if (Enum.TryParse(Config.AppSetting("AppFlavour"), out flavour))
-				AppFlavour = flavour;
 			if (!File.Exists(FilePath))
 				return;
 			XmlDocument doc = new XmlDocument();
