@@ -57,7 +57,7 @@ namespace Tests
 				try
 				{
 					MainForm.ss.Close(null);
-					main.Show();
+					DismissingMessageBoxes(main.Show, PassGate);
 					Preferences p = Preferences.Instance;
 					p.MySearchHistoryItemsToRemember = 10;
 					p.ShowYellowHoverPopups = true;
@@ -179,15 +179,13 @@ namespace Tests
 			using (StandInService service = new StandInService())
 			using (frmRegister form = new frmRegister())
 			{
-				SetSetting("AppFlavour", "Free");
-				Restart();
+				Edition(ApplicationFlavour.Free);
 				form.Show();
 				Button register = Find<Button>(form, "btnRegister");
 
 				Assert.Contains("Please enter your e-mail address.", DismissingMessageBoxes(register.PerformClick));
 
-				SetSetting("AppFlavour", "Store");
-				Restart();
+				Edition(ApplicationFlavour.Store);
 				GeneralTools.DoRegister();
 				Assert.True(service.WaitFor("AddCustomerCD from : refused"));
 				Assert.False(GeneralTools.IsRegistered());
