@@ -9,4 +9,4 @@ export XDG_CONFIG_HOME=$(mktemp -d)
 # Mono keeps the file dialogs' last folder in $HOME/.mono: a fresh home per run.
 export HOME=$XDG_CONFIG_HOME
 cd tests/bin/Debug || exit 1
-timeout 3000 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none "$@"
+timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none "$@"
