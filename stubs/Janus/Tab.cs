@@ -180,17 +180,21 @@ namespace Janus.Windows.UI.Tab
 		/// <summary>Places the pages below the tabs.</summary>
 		protected override void OnLayout(LayoutEventArgs e)
 		{
-			foreach (UITabPage p in pages.List)
-				p.Bounds = DisplayRectangle;
+			PlacePages();
 			base.OnLayout(e);
 		}
 
 		/// <summary>Keeps the pages at the tab's size, also while its layout is suspended.</summary>
 		protected override void OnSizeChanged(EventArgs e)
 		{
+			PlacePages();
+			base.OnSizeChanged(e);
+		}
+
+		private void PlacePages()
+		{
 			foreach (UITabPage p in pages.List)
 				p.Bounds = DisplayRectangle;
-			base.OnSizeChanged(e);
 		}
 
 		internal void PageChanged() { Invalidate(); }
