@@ -220,7 +220,7 @@ namespace Core.Common
 		/// <summary>
 		/// The text of an HTML page: tags dropped, entities decoded.
 		/// </summary>
-		private static string PlainText(string html)
+		internal static string PlainText(string html)
 		{
 			string text = Regex.Replace(html, @"<(br|/p|/tr|/div|hr)[^>]*>", "\n", RegexOptions.IgnoreCase);
 			text = Regex.Replace(text, @"</t[dh]>", " ", RegexOptions.IgnoreCase);

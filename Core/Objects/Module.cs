@@ -33,7 +33,7 @@ namespace Core.Objects
 		internal ModuleEntry(XmlElement body)
 		{
 			this.Body = body;
-			this.Text = HttpUtility.HtmlDecode(Regex.Replace(Module.Html(body, ""), "<[^>]*>", ""));
+			this.Text = GeneralTools.PlainText(Module.Html(body, ""));
 			foreach (XmlElement r in body.GetElementsByTagName("ref"))
 			{
 				int v = Module.Int(r, "v", 0) - 1;
