@@ -61,9 +61,11 @@ namespace Tests
 					Preferences p = Preferences.Instance;
 					p.MySearchHistoryItemsToRemember = 10;
 					p.ShowYellowHoverPopups = true;
+					p.TabVisualStyle = Janus.Windows.UI.Tab.TabVisualStyle.Light3D;
 					frmOptions options = new frmOptions();
 					options.ParentFormToControl = main;
 					options.Show();
+					Assert.Equal("Light3D", Find<ComboBox>(options, "cboTabVisualStyle").Text);
 					Find<TextBox>(options, "txtNumberOfSearchItems").Text = "4";
 					Find<CheckBox>(options, "chkYellowPopups").Checked = false;
 					Assert.Equal(4, p.MySearchHistoryItemsToRemember);

@@ -20,14 +20,23 @@ namespace Tests
 		#region Copy Verses
 
 		/// <summary>
-		/// The first open writes a default row (verses 1-2 of the last chapter read); the choices
-		/// made are saved on close and shown again next time.
+		/// The first open (or one of a file that can't be read) gives a default row (verses 1-2 of
+		/// the last chapter read); the choices made are saved on close and shown again next time,
+		/// a box left empty keeping its value.
 		/// </summary>
 		[Fact]
 		public void CopyVersesRemembersTheLastChoices()
 		{
 			using (new KeptFile(Config.CopyVerseDatasetPath))
 			{
+				File.WriteAllText(Config.CopyVerseDatasetPath, "<CopyVerseSetting><Setting>");
+				using (WinUI.CopyVerses.frmCopyVerses form = new WinUI.CopyVerses.frmCopyVerses())
+				{
+					Assert.Equal("1", Field<Control>(form, "txtFromVerse").Text);
+					Assert.Equal("2", Field<Control>(form, "txtToVerse").Text);
+					form.Show();
+					form.Close();
+				}
 				File.Delete(Config.CopyVerseDatasetPath);
 				using (WinUI.CopyVerses.frmCopyVerses form = new WinUI.CopyVerses.frmCopyVerses())
 				{
@@ -39,6 +48,12 @@ namespace Tests
 					Field<Control>(form, "txtFromVerse").Text = "16";
 					Field<Control>(form, "txtToChapter").Text = "3";
 					Field<Control>(form, "txtToVerse").Text = "18";
+					form.Close();
+				}
+				using (WinUI.CopyVerses.frmCopyVerses form = new WinUI.CopyVerses.frmCopyVerses())
+				{
+					form.Show();
+					Field<Control>(form, "txtToVerse").Text = "";
 					Field<Janus.Windows.EditControls.UIRadioButton>(form, "rbParaSimple").Checked = true;
 					Field<Janus.Windows.EditControls.UICheckBox>(form, "chkHTML").Checked = false;
 					form.Close();
@@ -169,7 +184,7 @@ namespace Tests
 		/// <summary>
 		/// Add Bibles lists the CD folder, shows the chosen Bible's name and description, installs
 		/// it (unzipped), refuses it the second time, removes the zip on close; the Bible is there
-		/// on the next start.
+		/// on the next start. A folder left empty on the CD leaves its node to be picked in vain.
 		/// </summary>
 		[Fact]
 		public void AddBiblesFromTheCDFolder()
@@ -192,6 +207,11 @@ namespace Tests
 				messages = DismissingMessageBoxes(delegate { Call(form, "btnAdd_Click", add, EventArgs.Empty); });
 				Assert.StartsWith("This choice is already installed", Assert.Single(messages));
 
+				File.Delete(Path.Combine(cd.Folder, "commentaries", "Notes.bix"));
+				Call(form, "btnShowContents_Click", form, EventArgs.Empty);
+				tv.SelectedNode = tv.Nodes[1];
+				Assert.Equal("CD Sample Bible", Field<Label>(form, "lblName").Text);
+
 				form.Close();
 				Assert.False(File.Exists(AppFile("bibles", "CDSample.zip")));
 				Reset(typeof(BibleCollection), "instance");
@@ -199,7 +219,10 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Add Books > Maps copies the CD's maps that are missing and keeps the ones there.</summary>
+		/// <summary>
+		/// Add Books > Maps copies the CD's maps that are missing and keeps the ones there; with no
+		/// maps folder on the CD it says so once and copies nothing.
+		/// </summary>
 		[Fact]
 		public void AddMapsCopiesWithoutOverwriting()
 		{
@@ -212,6 +235,9 @@ namespace Tests
 					MainForm.ss.Close(null);
 					List<string> messages = DismissingMessageBoxes(delegate { Call(main, "cbMainForm_CommandClick", main, CommandArgs("ADDBOOKS_MAPS")); });
 					Assert.Equal(new[] { "Please insert your Bible CD.", "Complete" }, messages);
+					Directory.Delete(Path.Combine(cd.Folder, "maps"), true);
+					messages = DismissingMessageBoxes(delegate { Call(main, "cbMainForm_CommandClick", main, CommandArgs("ADDBOOKS_MAPS")); });
+					Assert.Equal(new[] { "Please insert your Bible CD.", "Please insert your Bible CD then try again." }, messages);
 				}
 				finally
 				{

@@ -44,7 +44,8 @@ namespace Tests
 		/// <summary>
 		/// A first start shows a tab per module, Genesis 1 and "Book N (Bible)"; bounds, docking layout,
 		/// position (also selected in the book tree) and searches are saved on File > Exit and shown by
-		/// the next start. Both starts reach the end of MainForm_Load (no error logged).
+		/// the next start. Both starts reach the end of MainForm_Load (no error logged). A start with a
+		/// data folder missing says so and ends.
 		/// </summary>
 		[Fact]
 		public void StartShowsTheSavedStateAndCloseKeepsIt()
@@ -96,6 +97,16 @@ namespace Tests
 				Assert.StartsWith("1 ", second[4]);
 				Assert.Contains("John 3:1", second[4]);
 				Assert.Equal("John\\Chapter 3", second[5]);
+
+				Directory.Move(AppFile("commentaries"), AppFile("commentaries.kept"));
+				try
+				{
+					Assert.Contains("There are missing folder(s) or files. Please re-install the downloaded or CD version (http://evbelix.example).", RunMain(null));
+				}
+				finally
+				{
+					Directory.Move(AppFile("commentaries.kept"), AppFile("commentaries"));
+				}
 			}
 		}
 
@@ -313,7 +324,10 @@ namespace Tests
 
 		#region Marking and notes
 
-		/// <summary>The selection keeps the chosen colour on the next start; HIGHLIGHTCLEAR removes it.</summary>
+		/// <summary>
+		/// In two-column display the tool switches to one verse per line; the selection keeps the
+		/// chosen colour on the next start; HIGHLIGHTCLEAR removes it.
+		/// </summary>
 		[Fact]
 		public void HighlightKeepsTheColourAcrossAStartAndClears()
 		{
@@ -322,6 +336,9 @@ namespace Tests
 			{
 				using (MainWindow m = new MainWindow(18, 22))
 				{
+					Preferences.Instance.ChapterDisplayType = ChapterDisplayType.TwoCol;
+					Assert.StartsWith("The Highlighter Tool can only", Assert.Single(DismissingMessageBoxes(() => m.Menu("HIGHLIGHT"))));
+					Assert.Equal(new[] { "Please select text first." }, DismissingMessageBoxes(() => m.Menu("HIGHLIGHT")));
 					HtmlView view = View(m.Pane("thMain"));
 					Select(view, "He maketh me to lie");
 					m.Menu("HIGHLIGHT3COLOR");
@@ -356,6 +373,12 @@ namespace Tests
 				editor.Text = "Born again";
 				editor.Select(0, 4);
 				Call(notes, "Button_CommandClick", notes, CommandArgs("BOLD"));
+				// A note that can't be saved (twice) is shown and keeps the window open.
+				string saved = Path.Combine(Config.UserDataPath, "Notes.xml");
+				File.WriteAllText(saved, "<Notes");
+				Assert.StartsWith("Your note could not be saved.", Assert.Single(DismissingMessageBoxes(notes.Close)));
+				Assert.False(notes.IsDisposed);
+				File.Delete(saved);
 				notes.Close();
 				Assert.Contains("<b>Born</b> again", m.Pane("thMain").HTMLCurrentHTMLText);
 

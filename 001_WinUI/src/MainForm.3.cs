@@ -1402,6 +1402,7 @@ namespace WinUI
 				this.Highlight5Color1,
 				this.Highlight6Color1,
 				this.Highlight7Color1,
+				this.Highlight8Color1,
 				this.Highlight9Color1});
 			this.Highlight.ImageIndex = 0;
 			this.Highlight.Key = "Highlight";
@@ -1448,6 +1449,11 @@ namespace WinUI
 			// 
 			this.Highlight7Color1.Key = "Highlight7Color";
 			this.Highlight7Color1.Name = "Highlight7Color1";
+			// 
+			// Highlight8Color1
+			// 
+			this.Highlight8Color1.Key = "Highlight8Color";
+			this.Highlight8Color1.Name = "Highlight8Color1";
 			// 
 			// Highlight9Color1
 			// 

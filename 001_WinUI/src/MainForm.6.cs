@@ -38,6 +38,7 @@ namespace WinUI {
             {
                 MessageBox.Show("There are missing folder(s) or files. Please re-install the downloaded or CD version (http://evbelix.example).", "Missing Files", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Application.Exit();
+                return;
             }
             Application.DoEvents();
 
@@ -171,7 +172,7 @@ namespace WinUI {
                 if (thRef.TabPages.Count - 1 >= pref.LastREFViewed) {
                     thRef.SelectedIndex = pref.LastREFViewed;
                 }
-                thRef.HTMLCurrentHTMLText = refCol[thRef.SelectedIndex].GetReferenceHTML(lastBookViewed, lastChapterViewed);
+                thRef.HTMLCurrentHTMLText = refCol[thRef.SelectedIndex].GetReferenceHTML(pref.LastBookViewed, pref.LastChapterViewed);
                 cboRefControl = (UIComboBox)cboRef.Control;
                 cboRefControl.DataSource = refCol[thRef.SelectedIndex].Names;
                 // SelectedIndex is set only when the data source produced items, because setting 0
@@ -192,7 +193,7 @@ namespace WinUI {
                 if (thCom.TabPages.Count - 1 >= pref.LastCOMViewed) {
                     thCom.SelectedIndex = pref.LastCOMViewed;
                 }
-                thCom.HTMLCurrentHTMLText = comCol[thCom.SelectedIndex].GetCommentaryHTML(lastBookViewed, lastChapterViewed);
+                thCom.HTMLCurrentHTMLText = comCol[thCom.SelectedIndex].GetCommentaryHTML(pref.LastBookViewed, pref.LastChapterViewed);
                 cboSearchControl = (UIComboBox)cboSearch.Control;
                 FillSearchHistoryTabs();
                 cboGoControl = (UIComboBox)GO_Book1.Control;

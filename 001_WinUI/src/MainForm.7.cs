@@ -342,8 +342,8 @@ namespace WinUI
                         {
                             // In WMI, DriveType 5 is a compact disc drive. Only the first such
                             // drive found is used.
-                            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5");
-                            ManagementObjectCollection queryCollection = searcher.Get();
+                            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5"))
+                            using (ManagementObjectCollection queryCollection = searcher.Get())
                             foreach (ManagementObject mo in queryCollection)
                             {
                                 if (int.Parse(mo["DriveType"].ToString()) == 5)
@@ -382,9 +382,9 @@ namespace WinUI
                                 return;
                             }
                         }
-                        catch (IOException) { MessageBox.Show("Please insert your Bible CD then try again.", "Insert CD", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                        catch (IOException) { MessageBox.Show("Please insert your Bible CD then try again.", "Insert CD", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
                         // The AppStarting cursor stays on for the whole copy and is set back to
-                        // Arrow only after the "Complete" box.
+                        // Arrow after the "Complete" box or a failed copy.
                         this.Cursor = Cursors.AppStarting;
                         Application.DoEvents();
                         try
@@ -400,8 +400,8 @@ namespace WinUI
                                 if (System.IO.File.Exists(fileName) && !System.IO.File.Exists(destFileName)) System.IO.File.Copy(fileName, destFileName, true);
                             }
                         }
-                        catch (IOException) { MessageBox.Show("Please insert your Bible CD then try again.", "Insert CD", MessageBoxButtons.OK, MessageBoxIcon.Information); }
-                        catch (UnauthorizedAccessException) { MessageBox.Show("The Maps folder on your PC has locked files. Please delete all the files in the maps folder and try again.", "Locked folder", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                        catch (IOException) { this.Cursor = Cursors.Arrow; MessageBox.Show("Please insert your Bible CD then try again.", "Insert CD", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+                        catch (UnauthorizedAccessException) { this.Cursor = Cursors.Arrow; MessageBox.Show("The Maps folder on your PC has locked files. Please delete all the files in the maps folder and try again.", "Locked folder", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
                         MessageBox.Show("Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.Cursor = Cursors.Arrow;
                         break;
@@ -483,7 +483,12 @@ namespace WinUI
                             }
                             GeneralTools.InternetRun(CopyRightFile);
                         }
-                        catch { }
+                        catch (Exception exc)
+                        {
+                            // A document not written whole is not left for the next click to open.
+                            System.IO.File.Delete(Path.Combine(Application.StartupPath, "Copyright.doc"));
+                            MessageBox.Show("Unable to open the copyright document.\n\n" + exc.Message, "Copyright", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
                         break;
                     case 52:
                         var helpForm = new WinUI.Help.frmHelp();

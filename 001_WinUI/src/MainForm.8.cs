@@ -517,8 +517,8 @@ namespace WinUI
 			try
 			{
 				// The search command and box are disabled for the duration so a second search
-				// cannot start while one runs; the finally re-enables the command even when the
-				// search throws, though the box stays disabled then.
+				// cannot start while one runs; the finally re-enables both and clears the busy
+				// flag even when the search throws.
 				Search_Simple1.Enabled = Janus.Windows.UI.InheritableBoolean.False; //	we need to disable this for now (only need to search 1x).
                 cboSearchControl.Enabled = false;
 
@@ -528,11 +528,12 @@ namespace WinUI
                 string html = search.SearchBooks(QueryType.KeywordANDSearch2, cboSearchControl.Text.Trim(), bible.BibleID);
                 this.UpdateSearch(cboSearchControl.Text.Trim(), html);
                 cboSearchControl.Focus();
-                cboSearchControl.Enabled = true;
 			}
 			finally
 			{
 				Search_Simple1.Enabled = Janus.Windows.UI.InheritableBoolean.True;
+				cboSearchControl.Enabled = true;
+				thSearch.DisableEvents = false;
 			}
 
 		}
@@ -569,10 +570,13 @@ namespace WinUI
                         argexcept.GetBaseException();
                     }
                 }
-                thSearch.DisableEvents = false;
             }
             catch
             { }
+            finally
+            {
+                thSearch.DisableEvents = false;
+            }
         }
 
 		public void MainFormTitleUpdate()
@@ -668,11 +672,9 @@ namespace WinUI
 					if ( result == DialogResult.OK )
 					{
 						// The file is written with CreateText, which overwrites an existing file
-						// of that name; an exception while writing leaves the writer unclosed
-						// because there is no using or finally.
-						StreamWriter sw=System.IO.File.CreateText(saveFileDialog.FileName);
-						sw.Write(html);
-						sw.Close();
+						// of that name; the writer is closed even when writing fails.
+						using (StreamWriter sw=System.IO.File.CreateText(saveFileDialog.FileName))
+							sw.Write(html);
 					}
 					break;
 			}

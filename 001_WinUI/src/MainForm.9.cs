@@ -27,6 +27,7 @@ namespace WinUI
 				{
 					MessageBox.Show("The Highlighter Tool can only be used with a single Bible in 1 row per verse mode.\n\nClick OK to switch to that mode.", "Compare Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					pref.BibleCompareModeON = false;
+					pref.ChapterDisplayType = ChapterDisplayType.Complex;
 					pref.ShowReferenceLinksUnderVerses = false;
 					b.Books[pref.LastBookViewed].Chapters[pref.LastChapterViewed].Clear();
 					UpdateBibleComRefWithNavigationChange();
@@ -157,16 +158,13 @@ namespace WinUI
 			{
 
 				System.IO.FileInfo fi = new System.IO.FileInfo(Config.MyMainFormPrefPath);
-				System.IO.Stream panelStream = null;
 				if (fi.Exists)
 				{
 					// This only runs when the file exists, so OpenOrCreate acts as a plain open
-					// here. Any read failure is swallowed and the docking layout stays as
-					// designed.
-					panelStream = new System.IO.FileStream(Config.MyMainFormPrefPath, System.IO.FileMode.OpenOrCreate);
-					pmMainForm.LoadLayoutFile(panelStream);
-					panelStream.Close();
-					panelStream = null;
+					// here. Any read failure is swallowed (the file closed) and the docking
+					// layout stays as designed.
+					using (System.IO.Stream panelStream = new System.IO.FileStream(Config.MyMainFormPrefPath, System.IO.FileMode.OpenOrCreate))
+						pmMainForm.LoadLayoutFile(panelStream);
 				}
 			}
 			catch
@@ -181,10 +179,8 @@ namespace WinUI
 			{
 				// FileMode.Create truncates an existing layout, so a failed save can leave a
 				// partial file that the next restore silently skips over.
-				System.IO.Stream panelStream = new System.IO.FileStream(Config.MyMainFormPrefPath, System.IO.FileMode.Create);
-				pmMainForm.SaveLayoutFile(panelStream, Janus.Windows.UI.Dock.PersistMode.Standard);
-				panelStream.Close();
-				panelStream = null;
+				using (System.IO.Stream panelStream = new System.IO.FileStream(Config.MyMainFormPrefPath, System.IO.FileMode.Create))
+					pmMainForm.SaveLayoutFile(panelStream, Janus.Windows.UI.Dock.PersistMode.Standard);
 			}
 			catch
 			{
@@ -261,6 +257,9 @@ namespace WinUI
 					System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height, hdcSrc, 0, 0, 0x00CC0020);
 				gDesk.ReleaseHdc(hdcDest);
 				g.ReleaseHdc(hdcImage);
+				g.Dispose();
+				gDesk.Dispose();
+				DeleteDC(hdcSrc);
 
 				// save as jpeg
 				string PDFOutputHTMLFilePath = @"c:\ErrorScreenShot.jpg";
@@ -275,6 +274,7 @@ namespace WinUI
 				}
 
 				myBitmap.Save(PDFOutputHTMLFilePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+				myBitmap.Dispose();
 				return PDFOutputHTMLFilePath;
 			}
 			catch

@@ -183,6 +183,7 @@ namespace WinUI
             this.Highlight5Color1 = new Janus.Windows.UI.CommandBars.UICommand("Highlight5Color");
             this.Highlight6Color1 = new Janus.Windows.UI.CommandBars.UICommand("Highlight6Color");
             this.Highlight7Color1 = new Janus.Windows.UI.CommandBars.UICommand("Highlight7Color");
+            this.Highlight8Color1 = new Janus.Windows.UI.CommandBars.UICommand("Highlight8Color");
             this.Highlight9Color1 = new Janus.Windows.UI.CommandBars.UICommand("Highlight9Color");
             this.IncreaseFont = new Janus.Windows.UI.CommandBars.UICommand("IncreaseFont");
             this.DecreaseFont = new Janus.Windows.UI.CommandBars.UICommand("DecreaseFont");

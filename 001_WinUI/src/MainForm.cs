@@ -275,6 +275,7 @@ namespace WinUI
 		private UICommand Highlight5Color1;
 		private UICommand Highlight6Color1;
 		private UICommand Highlight7Color1;
+		private UICommand Highlight8Color1;
 		private UICommand Highlight9Color1;
 		/// <summary>
 		/// The context-menu entry for highlighting, kept apart from the toolbar Highlight command.
@@ -699,6 +700,10 @@ namespace WinUI
 		/// </summary>
 		[DllImport("gdi32.dll")]
 		private static extern System.IntPtr CreateDC(string lpszDriver, string lpszDevice, string lpszOutput, System.IntPtr lpInitData);
+
+		/// <summary>Frees a device context made by CreateDC.</summary>
+		[DllImport("gdi32.dll")]
+		private static extern bool DeleteDC(System.IntPtr hdc);
         #endregion
     }
 }

@@ -16,7 +16,7 @@ namespace System.Management
 	/// <summary>
 	/// Runs a query for logical disks. Only CD drives (DriveType 5) are known to this stand-in.
 	/// </summary>
-	public class ManagementObjectSearcher
+	public class ManagementObjectSearcher : System.ComponentModel.Component
 	{
 		/// <summary>Takes the query text; Get answers the CD-drive query whatever it says.</summary>
 		public ManagementObjectSearcher(string queryString)
@@ -54,7 +54,7 @@ namespace System.Management
 	#region ManagementObjectCollection
 
 	/// <summary>The drives a query found.</summary>
-	public class ManagementObjectCollection : IEnumerable
+	public class ManagementObjectCollection : IEnumerable, IDisposable
 	{
 		private List<ManagementObject> items;
 
@@ -68,6 +68,11 @@ namespace System.Management
 		{
 			return items.GetEnumerator();
 		}
+
+		/// <summary>Frees the result; this stand-in holds nothing to free.</summary>
+		public void Dispose()
+		{
+		}
 	}
 
 	#endregion
@@ -75,7 +80,7 @@ namespace System.Management
 	#region ManagementObject
 
 	/// <summary>One logical disk: its properties DriveType and Name.</summary>
-	public class ManagementObject
+	public class ManagementObject : System.ComponentModel.Component
 	{
 		private Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 

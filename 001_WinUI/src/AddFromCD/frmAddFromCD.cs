@@ -65,9 +65,10 @@ namespace WinUI.AddFromCD
             {
                 // DriveType 5 is the compact-disc type in Win32_LogicalDisk, so the query lists
                 // only CD/DVD drives. The check inside the loop applies the same filter again.
-                ManagementObjectSearcher q = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5");
-                ManagementObjectCollection qs = q.Get();
+                using (ManagementObjectSearcher q = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5"))
+                using (ManagementObjectCollection qs = q.Get())
                 foreach (ManagementObject mgmtObject in qs)
+                    using (mgmtObject)
                     if (Int32.Parse(mgmtObject["DriveType"].ToString()) == 5)
                         this.cboDrives.Items.Add(mgmtObject["Name"].ToString());
             }
@@ -387,10 +388,9 @@ namespace WinUI.AddFromCD
                 }
                 this.tv.Enabled = true;
 
-                // TreeNodeCollection indexers throw rather than return null. An empty "bibles"
-                // folder on the CD therefore raises ArgumentOutOfRangeException, which the second
-                // handler reports as a re-insert prompt.
-                if (this.tv.Nodes[0] != null && this.tv.Nodes[0].Nodes[0] != null)
+                // TreeNodeCollection indexers throw rather than return null, so an empty "bibles"
+                // folder on the CD is tested by its count.
+                if (this.tv.Nodes[0].Nodes.Count > 0)
                 {
                     this.tv.SelectedNode = this.tv.Nodes[0].Nodes[0];
                 }
@@ -404,6 +404,10 @@ namespace WinUI.AddFromCD
             catch (System.ArgumentOutOfRangeException exc)
             {
                 System.Windows.Forms.MessageBox.Show("Please re-insert your CD and try again.\n\n" + exc.Message, "CD Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Arrow;
             }
 
 		}
@@ -474,17 +478,22 @@ namespace WinUI.AddFromCD
                     string target = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, folder);
                     try
                     {
-                        // An empty filter extracts every entry. Extraction errors are swallowed,
-                        // so the success message below still appears when unzipping fails.
+                        // An empty filter extracts every entry.
                         zip.ExtractZip(destinationPath, target, "");
                     }
-                    catch	{}
+                    catch (System.Exception exc)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        System.Windows.Forms.MessageBox.Show(this, "Unable to unzip: \n\n" + destinationPath + "\n\n" + exc.Message, "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        return;
+                    }
 
                 }
             }
             catch (System.Exception exc)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                this.Cursor = System.Windows.Forms.Cursors.Default;
                 System.Windows.Forms.MessageBox.Show(this, "Unable to copy: \n\nFROM: " + filePath + "\nTo:" + destinationPath + "\n\n" + exc.Message, "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
@@ -510,7 +519,9 @@ namespace WinUI.AddFromCD
         private void tv_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             // Only leaf nodes update the panel, and only Bibles have their own file read for name
-            // and description. Commentaries and references show generic text.
+            // and description. Commentaries and references show generic text. A root node left
+            // without children (an empty folder on the CD) has no parent and changes nothing.
+            if (e.Node.Parent == null) return;
             if (e.Node.Nodes.Count == 0 && e.Node.Parent.Text == "Bibles")
             {
                 BibleInfo info = BibleInfo.GetBibleInfo((string)e.Node.Tag);

@@ -57,6 +57,12 @@ namespace WinUI.CopyVerses
             }
             catch
             {
+                // A file that can't be read, or holds no row, gives the first open's choices,
+                // which Closing writes back: verses 1-2 of the last chapter read, one per line, HTML.
+                this.DSCopyVerseSetting.Clear();
+                this.copySettingRow = this.DSCopyVerseSetting.Setting.NewSettingRow();
+                this.copySettingRow.ItemArray = new object[] { 0, this.pref.LastBookViewed, this.pref.LastChapterViewed, 0, 0, this.pref.LastBookViewed, this.pref.LastChapterViewed, 1 };
+                this.DSCopyVerseSetting.Setting.AddSettingRow(this.copySettingRow);
             }
 
             foreach( Bible b in Core.Objects.BibleCollection.Instance)
@@ -513,13 +519,14 @@ namespace WinUI.CopyVerses
             this.DSCopyVerseSetting.Setting[0].FromBook = this.cboFromBook.SelectedIndex;
             
             // Converts the shown one-based values back to the stored zero-based form. A shown
-            // verse 5 is stored as 4.
-            this.DSCopyVerseSetting.Setting[0].FromChapter = int.Parse(this.txtFromChapter.Text) - 1 ;
-            this.DSCopyVerseSetting.Setting[0].FromVerse = int.Parse(this.txtFromVerse.Text) - 1;
+            // verse 5 is stored as 4. A box left empty keeps the value stored before.
+            int shown;
+            if (int.TryParse(this.txtFromChapter.Text, out shown)) this.DSCopyVerseSetting.Setting[0].FromChapter = shown - 1 ;
+            if (int.TryParse(this.txtFromVerse.Text, out shown)) this.DSCopyVerseSetting.Setting[0].FromVerse = shown - 1;
             this.DSCopyVerseSetting.Setting[0].ToBook = this.cboToBook.SelectedIndex;
 
-            this.DSCopyVerseSetting.Setting[0].ToChapter = int.Parse(this.txtToChapter.Text) - 1;
-            this.DSCopyVerseSetting.Setting[0].ToVerse = int.Parse(this.txtToVerse.Text) - 1;
+            if (int.TryParse(this.txtToChapter.Text, out shown)) this.DSCopyVerseSetting.Setting[0].ToChapter = shown - 1;
+            if (int.TryParse(this.txtToVerse.Text, out shown)) this.DSCopyVerseSetting.Setting[0].ToVerse = shown - 1;
 
             if(this.rb1Verse.Checked == true)
             {

@@ -596,7 +596,7 @@ namespace WinUI.Notes
 
         /// <summary>
         /// Every close saves, with no prompt. A failure waits one second and retries once. A second
-        /// failure is ignored and the window still closes.
+        /// failure is shown, and the window stays open unless the user closes it without saving.
         /// </summary>
         private void frmNotes_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -620,7 +620,11 @@ namespace WinUI.Notes
                     Application.DoEvents();
                     FormMain.RefreshMainFormWithNewPreferences();
                 }
-                catch { }
+                catch (Exception exc)
+                {
+                    if (MessageBox.Show(this, "Your note could not be saved.\n\n" + exc.Message + "\n\nClose without saving it?", "Notes", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                        e.Cancel = true;
+                }
             }
         }
 

@@ -898,7 +898,9 @@ namespace WinUI.Options
 			if(Preferences.Instance.BackgroundImage != "" && File.Exists(Preferences.Instance.BackgroundImage))
 			{
 				picToShow = Preferences.Instance.BackgroundImage;
-				picBackground.Image = Image.FromFile(picToShow);
+				// A copy is shown, so the picture's file is not kept locked.
+				using (Image picture = Image.FromFile(picToShow))
+					picBackground.Image = new Bitmap(picture);
 			}
 		}
 
@@ -1305,7 +1307,12 @@ namespace WinUI.Options
 				if(result == DialogResult.OK)
 				{
 					Preferences.Instance.BackgroundImage = openFileDialog.FileName;
-					picBackground.Image = Image.FromFile(Preferences.Instance.BackgroundImage);
+					// A copy is shown, so the file is not kept locked, and the picture shown before is freed.
+					Image shown = picBackground.Image;
+					using (Image picture = Image.FromFile(Preferences.Instance.BackgroundImage))
+						picBackground.Image = new Bitmap(picture);
+					if (shown != null)
+						shown.Dispose();
 					ParentFormToControl.RefreshMainFormWithNewPreferences();
 				}
 			}

@@ -556,6 +556,7 @@ namespace WinUI.Search
 		#region Restore Previous Search History
 		public void RestorePreviousBibleSearches(string textToShow)
 		{
+			cboSearchBibleText.Items.Clear();
 			foreach(SearchHistory history in Preferences.Instance.MySearchHistory)				
 				cboSearchBibleText.Items.Add(history.Query);
 			
@@ -572,6 +573,7 @@ namespace WinUI.Search
 		public void RestorePreviousCommentarySearches(string textToShow)
 		{
 			this.cboSearchCommentaryType.SelectedIndex = 0;
+			cboSearchCommentaryText.Items.Clear();
 			foreach(SearchHistory history in Preferences.Instance.MySearchHistory)
 				cboSearchCommentaryText.Items.Add(history.Query);						
 			
@@ -696,10 +698,9 @@ namespace WinUI.Search
 
 		private void cboSearchBibleText_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Enter runs the search without the trim and placeholder checks that the button
-			// applies.
+			// Enter runs the search through the button's trim and placeholder checks.
 			if(e.KeyCode == Keys.Enter && cboSearchBibleText.Focused)
-				DoBibleSearch();
+				btnSearchBible_Click(sender, e);
 		}
 		#endregion
 
@@ -742,7 +743,7 @@ namespace WinUI.Search
 		private void cboSearchCommentaryText_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Enter)
-				DoCOMSearch();
+				btnSearchCommentary_Click(sender, e);
 		}
 		#endregion
 
