@@ -464,10 +464,9 @@ namespace WinUI
                         }
                         break;
                     case 51:
+                        var CopyRightFile = Path.Combine(Application.StartupPath, "Copyright.doc");
                         try
                         {
-                            var CopyRightFile = Path.Combine(Application.StartupPath, "Copyright.doc");
-
                             if (!System.IO.File.Exists(CopyRightFile))
                             {
                                 using (Stream inputStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WinUI.Resources.copyright.doc"))
@@ -486,7 +485,7 @@ namespace WinUI
                         catch (Exception exc)
                         {
                             // A document not written whole is not left for the next click to open.
-                            System.IO.File.Delete(Path.Combine(Application.StartupPath, "Copyright.doc"));
+                            System.IO.File.Delete(CopyRightFile);
                             MessageBox.Show("Unable to open the copyright document.\n\n" + exc.Message, "Copyright", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         break;

@@ -394,8 +394,6 @@ namespace WinUI.AddFromCD
                 {
                     this.tv.SelectedNode = this.tv.Nodes[0].Nodes[0];
                 }
-
-                this.Cursor = Cursors.Arrow;
             }
             catch (System.IO.IOException exc) 
             {
