@@ -83,7 +83,7 @@ namespace Tests
 		{
 			using (new KeptPrefs())
 			{
-				// The text MainForm.9.cs:36-61 copies from a one-verse-per-row page.
+				// The text HighlightHelper (MainForm.Helpers.cs) copies from a one-verse-per-row page.
 				Chapter psalm = BibleCollection.Instance[0].Books[18].Chapters[22];
 				psalm.SetHighlight("1\tThe LORD is my shepherd; I shall not want.\r\n2\tHe maketh me to lie", 3);
 
@@ -191,7 +191,7 @@ namespace Tests
 				SearchHelper helper = new SearchHelper();
 				string[] all = null;
 				Func<string, int> hits = html => Count(html, "<a href=\"bible|||");
-				// The search bar (MainForm.8.cs:525): every word.
+				// The search bar (MainForm.Events.cs, SimpleSearch): every word.
 				string bar = helper.SearchBooks(QueryType.KeywordANDSearch2, "God loved", BibleCollection.Instance[0].BibleID);
 				Assert.StartsWith(GeneralTools.HtmlHeader() + "<a name=\"00\"></a>", bar);
 				Assert.Contains("<a href=\"bible|||42|2|15\">John 3:16</a>", bar);
