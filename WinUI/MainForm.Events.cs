@@ -34,7 +34,7 @@ namespace WinUI
                     WinUI.Search.frmSearch frmsearchlocal = new WinUI.Search.frmSearch();
 					frmsearchlocal.SearchTabToShow = 2;
 					frmsearchlocal.FormMain = this;
-					frmsearchlocal.ShowDialog((IWin32Window) this);
+					frmsearchlocal.ShowDialog(this);
 					break;
 				case "COM_PRINT":
                     this.thCom.HTMLCurrentTabPage.HTMLPrint();
@@ -88,7 +88,7 @@ namespace WinUI
 					{
 						WinUI.Search.frmSearch frmsearchlocal = new WinUI.Search.frmSearch();
 						frmsearchlocal.FormMain = this;
-						frmsearchlocal.ShowDialog((IWin32Window) this);
+						frmsearchlocal.ShowDialog(this);
 					}
 					break;
 				case "SEARCH_POWER":
@@ -271,7 +271,7 @@ namespace WinUI
 				{
                     WinUI.Search.frmSearch frmsearchlocal = new WinUI.Search.frmSearch();
 					frmsearchlocal.FormMain = this;
-					frmsearchlocal.ShowDialog((IWin32Window) this);
+					frmsearchlocal.ShowDialog(this);
 				}
 			}
 		}

@@ -35,7 +35,7 @@ namespace WinUI
 				}
 
 				// reset clipboard
-				Clipboard.SetDataObject((object) " ");
+				Clipboard.SetDataObject(" ");
 
 				// go to the browser copy HTML
 				HtmlControl ctl = thMain.HTMLCurrentTabPage.HTMLControl;
