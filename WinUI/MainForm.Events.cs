@@ -71,7 +71,7 @@ namespace WinUI
                     this.cboSearchControl.Text = this.cboSearchControl.Text.Trim();
 					if( this.cboSearchControl.Text == "")
 					{
-                        DialogResult rslt = MessageBox.Show("Please enter a phrase or word to search for.", "Enter Phrase", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Please enter a phrase or word to search for.", "Enter Phrase", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						return;
 					}
 					// DisableEvents doubles as a busy flag so a search already running is not
@@ -542,7 +542,6 @@ namespace WinUI
         {
             try
             {
-                int count = pref.MySearchHistory.Count;
                 thSearch.TabPages.Clear();
                 if (cboSearchControl.Items != null)
                     cboSearchControl.Items.Clear();

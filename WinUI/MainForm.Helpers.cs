@@ -221,7 +221,7 @@ namespace WinUI
 				{
 					// The chapter HTML is fetched only to prove the book and chapter exist; an
 					// index failure lands in the catch before any preference is changed.
-					string t = bibleCol[pref.LastBibleViewed].Books[vp.Book].Chapters[vp.Chapter].GetChapterHTML();
+					bibleCol[pref.LastBibleViewed].Books[vp.Book].Chapters[vp.Chapter].GetChapterHTML();
 					pref.LastBookViewed = vp.Book;
 					pref.LastChapterViewed = vp.Chapter;
 					UpdateBibleComRefWithNavigationChange(vp.Verse);
