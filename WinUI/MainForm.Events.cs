@@ -688,20 +688,20 @@ namespace WinUI
                 frm.ShowDialog();
 				return;
 			}
-			int m = 0;
-			int e = 0;
+			int book = 0;
+			int chapter = 0;
 			SearchHelper sh = new SearchHelper();
-			sh.MornEvenBookChapter(dt, out m, out  e);
+			sh.MornEvenBookChapter(dt, out book, out  chapter);
 			// The SME commentary tab is selected before navigating, so
 			// UpdateBibleComRefWithNavigationChange renders the reading into that tab.
 			this.thCom.HTMLSetTabPage("SME");
 			// MornEvenBookChapter reports 1-based book and chapter numbers and zero for none, so
 			// both must be positive before they are turned into the 0-based indexes the
 			// preferences hold, e.g. book 40, chapter 5 becomes book 39, chapter 4.
-			if(m > 0 && e > 0)
+			if(book > 0 && chapter > 0)
 			{
-				this.pref.LastBookViewed = m-1;
-				this.pref.LastChapterViewed = e-1;
+				this.pref.LastBookViewed = book-1;
+				this.pref.LastChapterViewed = chapter-1;
 				this.UpdateBibleComRefWithNavigationChange();
 			}
 			else 

@@ -118,9 +118,9 @@ namespace WinUI
 
 			// The index comes from SelectedIndex after the tab switch above, so the two calls must
 			// stay in this order.
-			string filePath = refCol[thRef.SelectedIndex].GetReferenceHTMLByUniqueID(UniqueID);
+			string html = refCol[thRef.SelectedIndex].GetReferenceHTMLByUniqueID(UniqueID);
 
-			GeneralTools.CreateHTMLFileAndNavigateToIt(thRef.HTMLCurrentTabPage.HTMLControl, filePath, "");
+			GeneralTools.CreateHTMLFileAndNavigateToIt(thRef.HTMLCurrentTabPage.HTMLControl, html, "");
 		}
 
 		private void HideMenuItemsBasedOnApplicationFlavour()
@@ -262,20 +262,20 @@ namespace WinUI
 				DeleteDC(hdcSrc);
 
 				// save as jpeg
-				string PDFOutputHTMLFilePath = @"c:\ErrorScreenShot.jpg";
+				string screenshotPath = @"c:\ErrorScreenShot.jpg";
 				try
 				{
 					// An earlier screenshot is removed first; a failed delete is ignored and left
 					// to Save to report.
-					System.IO.File.Delete(PDFOutputHTMLFilePath);
+					System.IO.File.Delete(screenshotPath);
 				}
 				catch
 				{
 				}
 
-				myBitmap.Save(PDFOutputHTMLFilePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+				myBitmap.Save(screenshotPath, System.Drawing.Imaging.ImageFormat.Jpeg);
 				myBitmap.Dispose();
-				return PDFOutputHTMLFilePath;
+				return screenshotPath;
 			}
 			catch
 			{

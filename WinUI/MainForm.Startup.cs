@@ -141,9 +141,9 @@ namespace WinUI {
                 monthCalendar.DateSelected += new DateRangeEventHandler(monthCalendar_DateSelected);
                 monthCalendar.Parent = this;
                 foreach (Bible bible in bibleCol) {
-                    var tabPageColection = new HTMLTabPage(bible.BibleNameShort, HTMLTabPageType.Bible);
-                    tabPageColection.ToolTipText = bible.BibleNameLong;
-                    thMain.HTMLAddTabPage(tabPageColection, ctxMainMenu);
+                    var tabPageBible = new HTMLTabPage(bible.BibleNameShort, HTMLTabPageType.Bible);
+                    tabPageBible.ToolTipText = bible.BibleNameLong;
+                    thMain.HTMLAddTabPage(tabPageBible, ctxMainMenu);
                 }
 
                 try {
