@@ -154,13 +154,13 @@ namespace WinUI.Search
             {
                 // Relies on AddBooks having already selected a Bible, so this call must stay after
                 // AddBooks in Load.
-                tBible = (Core.Objects.Bible)bibleCollection[cboBook.SelectedIndex];
+                tBible = bibleCollection[cboBook.SelectedIndex];
             }
             else
             {
                 // In commentary mode the book names come from the last Bible viewed, because
                 // cboBook then lists commentaries.
-                tBible  = (Core.Objects.Bible)bibleCollection[Core.Common.Preferences.Instance.LastBibleViewed] ;
+                tBible  = bibleCollection[Core.Common.Preferences.Instance.LastBibleViewed] ;
             }
             string[] tSetOK = Core.Common.Config.LongBookNames(tBible.Language);
 
@@ -338,7 +338,7 @@ namespace WinUI.Search
                     {
                         if (tControl is CheckBox)
                         {
-                            CheckBox tCheckBox = (CheckBox)tControl as CheckBox;
+                            CheckBox tCheckBox = (CheckBox)tControl;
                             if ((int)tCheckBox.Tag >= tStartTag && (int)tCheckBox.Tag <= tEndTag)
                             {
                                 tCheckBox.Checked = true;
