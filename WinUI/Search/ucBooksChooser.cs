@@ -143,7 +143,7 @@ namespace WinUI.Search
 
         private void AddCheckBoxes()
         {
-            int tleft = 50;
+            int tTop = 50;
             int tH = 16;
             int tBooksLeft = 72;
             int tboxHeight = 15;
@@ -172,7 +172,7 @@ namespace WinUI.Search
                 tCheckBox.Tag = i + 1;
                 tCheckBox.Text = tBible.Books[i].Name;
                 tCheckBox.Left = tBooksLeft;
-                tCheckBox.Top = tleft + tH * i;
+                tCheckBox.Top = tTop + tH * i;
                 tCheckBox.Height = tboxHeight;
                 tCheckBox.Width = tboxWidth;
                 tCheckBox.TabIndex = i;
@@ -193,7 +193,7 @@ namespace WinUI.Search
                 tCheckBox.Checked = true;
                 tCheckBox.Text = tBible.Books[i].Name;
                 tCheckBox.Left = tBooksLeft + tboxWidth;
-                tCheckBox.Top = tleft + tH * (i - 17);
+                tCheckBox.Top = tTop + tH * (i - 17);
                 tCheckBox.Height = tboxHeight;
                 tCheckBox.Width = tboxWidth;
                 tCheckBox.TabIndex = i;
@@ -210,7 +210,7 @@ namespace WinUI.Search
                 tCheckBox.Tag = i + 1;
                 tCheckBox.Text = tBible.Books[i].Name;
                 tCheckBox.Left = tBooksLeft + tboxWidth * 2;
-                tCheckBox.Top = tleft + tH * (i - 34);
+                tCheckBox.Top = tTop + tH * (i - 34);
                 tCheckBox.Height = tboxHeight;
                 tCheckBox.Width = tboxWidth;
                 tCheckBox.TabIndex = i;
@@ -241,7 +241,7 @@ namespace WinUI.Search
                 tCheckBox.Left = tBooksLeft + tboxWidth * 3;
                 // Row position within the column; for example index 51 is at Top 50 and index 65
                 // at 50 + 16 * 14 = 274.
-                tCheckBox.Top = tleft + tH * (i - 51);
+                tCheckBox.Top = tTop + tH * (i - 51);
                 tCheckBox.Height = tboxHeight;
                 tCheckBox.Width = tboxWidth;
                 tCheckBox.TabIndex = i;
