@@ -130,7 +130,7 @@ namespace Core.Objects
 					foreach (Bible bible in new Bible[] { first, second })
 					{
 						Verse v = bible.GetVerse(b, this.chapterID, n - 1);
-						sb.Append("<td valign=\"top\">" + (v == null ? "" : VerseHtml(bible, v, Highlights.Get(bible.BibleNameShort, b, this.chapterID))));
+						sb.Append("<td valign=\"top\">" + (v == null ? "" : VerseHtml(v, Highlights.Get(bible.BibleNameShort, b, this.chapterID))));
 						if (links && v != null && bible == first)
 							sb.Append("<br><span class=\"RefLinks\">" + RefLinks(v) + "</span>");
 						sb.Append("</td>");
@@ -152,7 +152,7 @@ namespace Core.Objects
 							sb.Append("<a name=\"" + v.Number + "\"></a>");
 							if (p.ChapterDisplayType == ChapterDisplayType.ParaComplex)
 								sb.Append("<sup class=\"VerseNum\">" + v.Number + "</sup>");
-							sb.Append(VerseHtml(this.book.Bible, v, marks) + " ");
+							sb.Append(VerseHtml(v, marks) + " ");
 							if (links)
 								sb.Append("<span class=\"RefLinks\">[" + RefLinks(v) + "]</span> ");
 						}
@@ -167,7 +167,7 @@ namespace Core.Objects
 							for (int i = col * half; i < Math.Min(this.verses.Count, (col + 1) * half); i++)
 							{
 								Verse v = this.verses[i];
-								sb.Append("<a name=\"" + v.Number + "\"></a><span class=\"VerseNum\">" + v.Number + "</span> " + VerseHtml(this.book.Bible, v, marks));
+								sb.Append("<a name=\"" + v.Number + "\"></a><span class=\"VerseNum\">" + v.Number + "</span> " + VerseHtml(v, marks));
 								sb.Append((links ? "<br><span class=\"RefLinks\">" + RefLinks(v) + "</span>" : "") + "<br>");
 							}
 							sb.Append("</td>");
@@ -178,7 +178,7 @@ namespace Core.Objects
 						sb.Append("<table class=\"MainVerse\" width=\"100%\">");
 						foreach (Verse v in this.verses)
 						{
-							sb.Append("<tr><td class=\"VerseNum\" valign=\"top\"><a name=\"" + v.Number + "\"></a>" + v.Number + "</td><td valign=\"top\">" + VerseHtml(this.book.Bible, v, marks));
+							sb.Append("<tr><td class=\"VerseNum\" valign=\"top\"><a name=\"" + v.Number + "\"></a>" + v.Number + "</td><td valign=\"top\">" + VerseHtml(v, marks));
 							if (links && !nextTo)
 								sb.Append("<br><span class=\"RefLinks\">" + RefLinks(v) + "</span>");
 							sb.Append("</td>" + (nextTo ? "<td class=\"RefLinks\" valign=\"top\">" + RefLinks(v) + "</td>" : "") + "</tr>");
@@ -195,7 +195,7 @@ namespace Core.Objects
 		/// <summary>
 		/// The verse text with Strong's links on tagged words and the highlights of that verse.
 		/// </summary>
-		private string VerseHtml(Bible bible, Verse v, List<object[]> marks)
+		private string VerseHtml(Verse v, List<object[]> marks)
 		{
 			int[] colour = new int[v.Text.Length];
 			for (int i = 0; i < colour.Length; i++)
