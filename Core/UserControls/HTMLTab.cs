@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Core.UserControls.WebBrowserUI;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Tab;

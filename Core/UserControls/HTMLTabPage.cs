@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using Core.UserControls.WebBrowserUI;
 using Janus.Windows.UI.Tab;
