@@ -13,13 +13,11 @@ using static Tests.TestSupport;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 19-31 of JOBS.md through MainForm's command handlers and the tools' forms: export to
-	/// HTML, Word and PDF, printing, e-mail, the Gospel stories toolbar, maps, Clear history, the web
-	/// items, help and the error report. What goes to the desktop is read from a fake xdg-open.
-	/// (Jobs 17, 18, 25, 27 and the rest of 28 are covered in UserControlsTests, ObjectsTests,
-	/// FormsTests and CommonTests.)
+	/// MainForm's command handlers and the tools' forms: export to HTML, Word and PDF, printing,
+	/// e-mail, the Gospel stories toolbar, maps, Clear history, the web items, help and the error
+	/// report. What goes to the desktop is read from a fake xdg-open.
 	/// </summary>
-	public class JobsToolsTests
+	public class ToolsTests
 	{
 		#region Export and printing
 

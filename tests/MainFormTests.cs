@@ -20,10 +20,10 @@ using static Tests.TestSupport;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 1-16 of JOBS.md through MainForm and its forms: start and close, the edition gates,
-	/// reading and navigating, marking and notes, search and the daily reading.
+	/// MainForm and its forms: start and close, the edition gates, reading and navigating,
+	/// marking and notes, search and the daily reading.
 	/// </summary>
-	public class JobsStartTests
+	public class MainFormTests
 	{
 		#region Helpers
 
