@@ -232,7 +232,7 @@ namespace Tests
 			System.Data.DataView topics = (System.Data.DataView)helper.ReferenceWords("jo");
 			Assert.Equal(2, topics.Count);
 			Assert.Equal("JOHN THE BAPTIST", topics[0]["Topic"]);
-			// frmSearch.cs:781-799 splits this into the key and the NAVE -> NTB code.
+			// frmSearch's lstReferenceFinds_SelectedIndexChanged splits this into the key and the NAVE -> NTB code.
 			Assert.Equal("JORDAN - Nave's Topical Bible", helper.ReferenceAuthors("JORDAN")[0]);
 			Assert.Contains("<a href=\"bible|||39|2|12\">Matthew 3:13</a>", ReferenceCollection.Instance[0].GetReferenceHTMLByUniqueID("JORDAN"));
 
