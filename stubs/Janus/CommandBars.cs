@@ -204,7 +204,7 @@ namespace Janus.Windows.UI.CommandBars
 					else
 						return null;
 					control.Width = RControlWidth;
-					object v = controlValue ?? (M != null ? M.controlValue : null);
+					object v = controlValue ?? (Master != null ? Master.controlValue : null);
 					if (v != null)
 						control.Text = Convert.ToString(v);
 				}
@@ -232,7 +232,7 @@ namespace Janus.Windows.UI.CommandBars
 			}
 		}
 
-		private UICommand M
+		private UICommand Master
 		{
 			get
 			{
@@ -241,22 +241,22 @@ namespace Janus.Windows.UI.CommandBars
 			}
 		}
 
-		internal string RText { get { return text ?? (M != null ? M.text : null) ?? ""; } }
-		internal string RToolTip { get { return toolTipText ?? (M != null ? M.toolTipText : null) ?? RText.Replace("&", ""); } }
-		internal CommandStyle RStyle { get { return commandStyle != CommandStyle.Default || M == null ? commandStyle : M.commandStyle; } }
-		internal CommandType RType { get { return commandType != CommandType.Command || M == null ? commandType : M.commandType; } }
-		internal Shortcut RShortcut { get { return shortcut != Shortcut.None || M == null ? shortcut : M.shortcut; } }
-		internal bool RVisible { get { return visible != InheritableBoolean.Default || M == null ? visible != InheritableBoolean.False : M.visible != InheritableBoolean.False; } }
-		internal bool REnabled { get { return enabled != InheritableBoolean.Default || M == null ? enabled != InheritableBoolean.False : M.enabled != InheritableBoolean.False; } }
-		private bool REditable { get { return isEditable != InheritableBoolean.Default || M == null ? isEditable == InheritableBoolean.True : M.isEditable == InheritableBoolean.True; } }
-		private int RControlWidth { get { return controlWidth > 0 ? controlWidth : M != null && M.controlWidth > 0 ? M.controlWidth : RType == CommandType.TextBoxCommand ? 40 : 100; } }
-		internal List<UICommand> RCommands { get { return commands.Count > 0 || M == null ? commands.List : M.commands.List; } }
+		internal string RText { get { return text ?? (Master != null ? Master.text : null) ?? ""; } }
+		internal string RToolTip { get { return toolTipText ?? (Master != null ? Master.toolTipText : null) ?? RText.Replace("&", ""); } }
+		internal CommandStyle RStyle { get { return commandStyle != CommandStyle.Default || Master == null ? commandStyle : Master.commandStyle; } }
+		internal CommandType RType { get { return commandType != CommandType.Command || Master == null ? commandType : Master.commandType; } }
+		internal Shortcut RShortcut { get { return shortcut != Shortcut.None || Master == null ? shortcut : Master.shortcut; } }
+		internal bool RVisible { get { return visible != InheritableBoolean.Default || Master == null ? visible != InheritableBoolean.False : Master.visible != InheritableBoolean.False; } }
+		internal bool REnabled { get { return enabled != InheritableBoolean.Default || Master == null ? enabled != InheritableBoolean.False : Master.enabled != InheritableBoolean.False; } }
+		private bool REditable { get { return isEditable != InheritableBoolean.Default || Master == null ? isEditable == InheritableBoolean.True : Master.isEditable == InheritableBoolean.True; } }
+		private int RControlWidth { get { return controlWidth > 0 ? controlWidth : Master != null && Master.controlWidth > 0 ? Master.controlWidth : RType == CommandType.TextBoxCommand ? 40 : 100; } }
+		internal List<UICommand> RCommands { get { return commands.Count > 0 || Master == null ? commands.List : Master.commands.List; } }
 
 		/// <summary>The image: own Image, Icon or ImageIndex first, then the master's.</summary>
 		internal Image RImage(ImageList barList)
 		{
 			Image i = OwnImage(barList);
-			return i != null || M == null ? i : M.OwnImage(barList);
+			return i != null || Master == null ? i : Master.OwnImage(barList);
 		}
 
 		private Image OwnImage(ImageList barList)
