@@ -405,7 +405,7 @@ namespace Janus.Windows.UI.Dock
 			public PanelDockStyle Dock;
 			public Size Size;
 			public PanelGroupStyle GroupStyle;
-			public bool Tabbed, IsGroup;
+			public bool Tabbed;
 			public Guid Group;
 			public int ChildSize;
 		}
@@ -486,7 +486,7 @@ namespace Janus.Windows.UI.Dock
 		/// <summary>Docks a panel group.</summary>
 		public void AddDockPanelInfo(Guid id, PanelGroupStyle groupStyle, PanelDockStyle dockStyle, bool tabbed, Size size, bool visible)
 		{
-			infos[id] = new Info { Dock = dockStyle, Size = size, GroupStyle = groupStyle, Tabbed = tabbed, IsGroup = true };
+			infos[id] = new Info { Dock = dockStyle, Size = size, GroupStyle = groupStyle, Tabbed = tabbed };
 		}
 
 		/// <summary>Places a panel in a group with the given size share (-1: none, as in tabs).</summary>
@@ -624,7 +624,7 @@ namespace Janus.Windows.UI.Dock
 				{
 					Info i;
 					if (!infos.TryGetValue(p.Id, out i))
-						infos[p.Id] = i = new Info { IsGroup = g != null };
+						infos[p.Id] = i = new Info();
 					i.Dock = dock;
 					i.Size = size;
 					if (g == null)
