@@ -209,7 +209,7 @@ namespace XHTMLEdit
 				}
 				if (!(child is XmlElement)) continue;
 				string name = child.LocalName.ToLower();
-				int childLevel = level + Margin((XmlElement)child);
+				int childLevel = level + IndentLevels((XmlElement)child);
 				switch (name)
 				{
 					case "b":
@@ -243,7 +243,7 @@ namespace XHTMLEdit
 			open = true;
 		}
 
-		private static int Margin(XmlElement element)
+		private static int IndentLevels(XmlElement element)
 		{
 			Match m = Regex.Match(element.GetAttribute("style"), @"margin-left:\s*(\d+)");
 			return m.Success ? int.Parse(m.Groups[1].Value) / 40 : 0;
@@ -338,7 +338,6 @@ namespace XHTMLEdit
 				if (selStart > selected[i].Start) selStart = Math.Max(selected[i].Start, selStart + shift);
 				selEnd = Math.Max(selected[i].Start, selEnd + shift);
 			}
-			Dictionary<int, int> numbers = new Dictionary<int, int>();
 			List<Line> lines = this.GetLines();
 			for (int i = lines.Count - 1; i >= 0; i--)
 			{
