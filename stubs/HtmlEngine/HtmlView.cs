@@ -54,7 +54,7 @@ namespace HtmlEngine
 
 		#region Fields
 
-		private const int Margin = 6;
+		private const int PageMargin = 6;
 		private static PageSettings pageSettings;
 		private readonly VScrollBar bar = new VScrollBar();
 		private readonly List<Box> boxes = new List<Box>();
@@ -325,7 +325,7 @@ namespace HtmlEngine
 
 		private void Relayout(bool force)
 		{
-			int width = ClientSize.Width - bar.Width - 2 * Margin;
+			int width = ClientSize.Width - bar.Width - 2 * PageMargin;
 			if (width < 20)
 			{
 				layoutWidth = -1;
@@ -356,7 +356,7 @@ namespace HtmlEngine
 			boxes.Clear();
 			lines.Clear();
 			string text = doc.Text.ToString();
-			int x = 0, y = Margin, first = 0;
+			int x = 0, y = PageMargin, first = 0;
 			for (int r = 0; r < doc.Runs.Count; r++)
 			{
 				HtmlDocument.Run run = doc.Runs[r];
@@ -369,7 +369,7 @@ namespace HtmlEngine
 					int w;
 					if (c == '\n')
 					{
-						boxes.Add(new Box { Start = i, Length = 1, X = Margin + x, Width = 0, Run = r });
+						boxes.Add(new Box { Start = i, Length = 1, X = PageMargin + x, Width = 0, Run = r });
 						EndLine(ref y, ref first, f);
 						x = 0;
 						i = j;
@@ -391,13 +391,13 @@ namespace HtmlEngine
 					}
 					if (c == ' ' && x == 0 && boxes.Count > first)
 						w = 0;
-					boxes.Add(new Box { Start = i, Length = j - i, X = Margin + x, Width = w, Run = r });
+					boxes.Add(new Box { Start = i, Length = j - i, X = PageMargin + x, Width = w, Run = r });
 					x += w;
 					i = j;
 				}
 			}
 			EndLine(ref y, ref first, Font);
-			height = y + Margin;
+			height = y + PageMargin;
 		}
 
 		private void EndLine(ref int y, ref int first, Font f)
@@ -424,7 +424,7 @@ namespace HtmlEngine
 
 		private int TopOffset()
 		{
-			int y = ScrollY + Margin;
+			int y = ScrollY + PageMargin;
 			foreach (Line l in lines)
 				if (l.Y + l.Height > y && l.Count > 0) return boxes[l.First].Start;
 			return 0;
@@ -457,7 +457,7 @@ namespace HtmlEngine
 		{
 			int y = p.Y + ScrollY;
 			if (lines.Count == 0) return 0;
-			if (y < Margin) return 0;
+			if (y < PageMargin) return 0;
 			int li = LineAt(y);
 			Line line = lines[li];
 			if (y >= line.Y + line.Height && li == lines.Count - 1) return doc.Text.Length;
