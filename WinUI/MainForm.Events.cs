@@ -160,7 +160,7 @@ namespace WinUI
 			{
 				// Events are turned back on and the tab remembered even when rendering throws, so
 				// the reference pane is not left with events off.
-				thRef.DisableEvents = false;;
+				thRef.DisableEvents = false;
 				this.pref.LastREFViewed = thRef.SelectedIndex;
 			}
 		}
@@ -253,7 +253,7 @@ namespace WinUI
 
 		private void cboSearchControl_KeyUp(Object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Enter)
+			if (e.KeyCode == Keys.Enter)
 			{
                 if (this.cboSearchControl.Text != "")
 				{
@@ -382,7 +382,7 @@ namespace WinUI
 						thRef.HTMLCurrentHTMLText = refCol[thRef.SelectedIndex].GetReferenceHTML(e.Book, e.Chapter);
 					else
 						MessageBox.Show("Unknown Link: " + e.URL, "Report to support@freecd-software.example");
-					thRef.DisableEvents = false;;
+					thRef.DisableEvents = false;
 					break;
 				case (Core.UserControls.HTMLTabPageType.AutoTabCOM):
 					// HTMLSetTabPage returns false when no tab has that code, which is taken to

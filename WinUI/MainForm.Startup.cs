@@ -74,18 +74,18 @@ namespace WinUI {
                 // A NullReferenceException counts as the Windows control-refresh case only when
                 // "UnsafeNativeMethods" appears in its stack trace. Every other null reference is
                 // published as an ordinary error.
-                if ((exSTA).StackTrace.IndexOf("UnsafeNativeMethods") > 0) {
+                if (exSTA.StackTrace.IndexOf("UnsafeNativeMethods") > 0) {
                     MessageBox.Show("The software needs to restart, there was a control refresh needed by Windows.", "Reload Requested", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else {
                     ExceptionPublisher.Publish(exSTA, "Main() [STAThread]");
                 }
             }
-            catch (System.Data.OleDb.OleDbException le5) {
+            catch (System.Data.OleDb.OleDbException exOleDb) {
                 ss.Close(frmMainForm);
                 MessageBox.Show("You are either missing the free Microsoft JET 4.0 Engine -OR- your PC needs a reboot since you've just installed the software.\n\n .\n\nClick OK to download and install JET.", "Missing JET 4.0 or Reboot needed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Core.Common.GeneralTools.InternetRun("http://evbelix.example/default.aspx?UC=Download");
-                ExceptionPublisher.Publish(le5, "Main() STA[]");
+                ExceptionPublisher.Publish(exOleDb, "Main() STA[]");
             }
             catch (Exception exSTALast) {
                 ss.Close(frmMainForm);
@@ -155,7 +155,7 @@ namespace WinUI {
                     thMain.HTMLCurrentHTMLText = bibleCol[pref.LastBibleViewed].Books[pref.LastBookViewed].Chapters[pref.LastChapterViewed].GetChapterHTML();
                 }
                 catch {
-                    pref.LastBibleViewed = 0; pref.LastBibleViewed = 0; pref.LastBookViewed = 0; pref.LastChapterViewed = 0;
+                    pref.LastBibleViewed = 0; pref.LastBookViewed = 0; pref.LastChapterViewed = 0;
                     if (thMain.TabPages != null && thMain.TabPages.Count - 1 >= pref.LastBibleViewed) {
                         thMain.SelectedIndex = pref.LastBibleViewed;
                     }
